@@ -1,0 +1,1013 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+/// <summary>
+/// Watches for the end of a level, shows the finish panel and saves the star count under
+/// levelStar_N. N is the first levels_button.levelN flag that is true.
+/// </summary>
+[Serializable]
+public class levelFinished_new : MonoBehaviour
+{
+	private CarExternalInput multi;
+
+	private collision_detect col_det;
+
+	private CarMain carScript;
+
+	private EndStateControl endstate;
+
+	private levels_button levels_button;
+
+	public GameObject level_finished;
+
+	public Rigidbody engineRpm;
+
+	public GameObject gameOver_objesi;
+
+	public GameObject controlCanvas;
+
+	private bool @bool;
+
+	public virtual void Awake()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// Throttle, brake and handbrake start at zero; casting 0 through float leaves it 0.
+		int num = 0;
+		@bool = false;
+		CarMain.gaz = (int)(float)num;
+		CarMain.fren = (int)(float)num;
+		CarMain.elFreni = (int)(float)num;
+	}
+
+	/// <summary>
+	/// This is polled every frame, so the finish branch runs again on every frame its condition
+	/// holds.
+	/// </summary>
+	public virtual void Update()
+	{
+		finished();
+	}
+
+	public virtual void finished()
+	{
+		// A level counts as finished only when the end state is set, the car's speed is under 0.1
+		// and no game over has occurred.
+		if (EndStateControl.EndGameState == true && engineRpm.velocity.magnitude < 0.1f && !collision_detect.gameOver)
+		{
+			Object.Destroy(gameOver_objesi);
+			level_finished.SetActive(true);
+			timer.zamanDevam = false;
+			// Steering, throttle and brake are zeroed on every such frame. elFreni is left as it
+			// is here, unlike in Start.
+			CarExternalInput.wheelAngle = 0;
+			int num = 0;
+			CarMain.gaz = (int)(float)num;
+			CarMain.fren = (int)(float)num;
+			controlCanvas.SetActive(false);
+			// Flags are checked from level 1 up to 40, and only the first true one gets a score.
+			// @bool limits that to one write per component instance. If no flag is true, nothing
+			// is saved and the check repeats every frame.
+			if (levels_button.level1 && !@bool)
+			{
+				// These are the same thresholds as levelFinished_anim: timerStatic of 6 or less
+				// gives 1 star, up to 20 gives 2, otherwise 3. Each write replaces any earlier
+				// score for the level, higher or lower.
+				if (timer.timerStatic <= 20)
+				{
+					if (timer.timerStatic <= 6)
+					{
+						PlayerPrefs.SetInt("levelStar_1", 1);
+					}
+					else
+					{
+						PlayerPrefs.SetInt("levelStar_1", 2);
+					}
+				}
+				else
+				{
+					PlayerPrefs.SetInt("levelStar_1", 3);
+				}
+				// This is set after the write, so later frames skip every level branch.
+				@bool = true;
+			}
+			else
+			{
+				// Level 2 is stored as levelStar_2, which level_Stars reads for a button whose
+				// parent is named 2.
+				if (levels_button.level2 && !@bool)
+				{
+					if (timer.timerStatic <= 20)
+					{
+						if (timer.timerStatic <= 6)
+						{
+							PlayerPrefs.SetInt("levelStar_2", 1);
+						}
+						else
+						{
+							PlayerPrefs.SetInt("levelStar_2", 2);
+						}
+					}
+					else
+					{
+						PlayerPrefs.SetInt("levelStar_2", 3);
+					}
+					@bool = true;
+				}
+				else
+				{
+					// Level 3 is stored as levelStar_3.
+					if (levels_button.level3 && !@bool)
+					{
+						// Levels 3, 4 and 5 also clear EndGameState. From the next frame the outer
+						// check fails, so the panel, timer flag and input reset run only once.
+						EndStateControl.EndGameState = false;
+						if (timer.timerStatic <= 20)
+						{
+							if (timer.timerStatic <= 6)
+							{
+								PlayerPrefs.SetInt("levelStar_3", 1);
+							}
+							else
+							{
+								PlayerPrefs.SetInt("levelStar_3", 2);
+							}
+						}
+						else
+						{
+							PlayerPrefs.SetInt("levelStar_3", 3);
+						}
+						@bool = true;
+					}
+					else
+					{
+						// Level 4 is stored as levelStar_4.
+						if (levels_button.level4 && !@bool)
+						{
+							// As for level 3, clearing the flag stops the finish branch after this
+							// frame.
+							EndStateControl.EndGameState = false;
+							if (timer.timerStatic <= 20)
+							{
+								if (timer.timerStatic <= 6)
+								{
+									PlayerPrefs.SetInt("levelStar_4", 1);
+								}
+								else
+								{
+									PlayerPrefs.SetInt("levelStar_4", 2);
+								}
+							}
+							else
+							{
+								PlayerPrefs.SetInt("levelStar_4", 3);
+							}
+							@bool = true;
+						}
+						else
+						{
+							// Level 5 is stored as levelStar_5.
+							if (levels_button.level5 && !@bool)
+							{
+								// As for levels 3 and 4, clearing the flag stops the finish branch
+								// after this frame.
+								EndStateControl.EndGameState = false;
+								if (timer.timerStatic <= 20)
+								{
+									if (timer.timerStatic <= 6)
+									{
+										PlayerPrefs.SetInt("levelStar_5", 1);
+									}
+									else
+									{
+										PlayerPrefs.SetInt("levelStar_5", 2);
+									}
+								}
+								else
+								{
+									PlayerPrefs.SetInt("levelStar_5", 3);
+								}
+								@bool = true;
+							}
+							else
+							{
+								// Level 6 is stored as levelStar_6. From here on EndGameState is
+								// not cleared, so only @bool stops repeat writes.
+								if (levels_button.level6 && !@bool)
+								{
+									if (timer.timerStatic <= 20)
+									{
+										if (timer.timerStatic <= 6)
+										{
+											PlayerPrefs.SetInt("levelStar_6", 1);
+										}
+										else
+										{
+											PlayerPrefs.SetInt("levelStar_6", 2);
+										}
+									}
+									else
+									{
+										PlayerPrefs.SetInt("levelStar_6", 3);
+									}
+									@bool = true;
+								}
+								else
+								{
+									// Level 7 is stored as levelStar_7.
+									if (levels_button.level7 && !@bool)
+									{
+										if (timer.timerStatic <= 20)
+										{
+											if (timer.timerStatic <= 6)
+											{
+												PlayerPrefs.SetInt("levelStar_7", 1);
+											}
+											else
+											{
+												PlayerPrefs.SetInt("levelStar_7", 2);
+											}
+										}
+										else
+										{
+											PlayerPrefs.SetInt("levelStar_7", 3);
+										}
+										@bool = true;
+									}
+									else
+									{
+										// Level 8 is stored as levelStar_8.
+										if (levels_button.level8 && !@bool)
+										{
+											if (timer.timerStatic <= 20)
+											{
+												if (timer.timerStatic <= 6)
+												{
+													PlayerPrefs.SetInt("levelStar_8", 1);
+												}
+												else
+												{
+													PlayerPrefs.SetInt("levelStar_8", 2);
+												}
+											}
+											else
+											{
+												PlayerPrefs.SetInt("levelStar_8", 3);
+											}
+											@bool = true;
+										}
+										else
+										{
+											// Level 9 is stored as levelStar_9.
+											if (levels_button.level9 && !@bool)
+											{
+												if (timer.timerStatic <= 20)
+												{
+													if (timer.timerStatic <= 6)
+													{
+														PlayerPrefs.SetInt("levelStar_9", 1);
+													}
+													else
+													{
+														PlayerPrefs.SetInt("levelStar_9", 2);
+													}
+												}
+												else
+												{
+													PlayerPrefs.SetInt("levelStar_9", 3);
+												}
+												@bool = true;
+											}
+											else
+											{
+												// Level 10 is stored as levelStar_10, matching a
+												// button parent named 10.
+												if (levels_button.level10 && !@bool)
+												{
+													if (timer.timerStatic <= 20)
+													{
+														if (timer.timerStatic <= 6)
+														{
+															PlayerPrefs.SetInt("levelStar_10", 1);
+														}
+														else
+														{
+															PlayerPrefs.SetInt("levelStar_10", 2);
+														}
+													}
+													else
+													{
+														PlayerPrefs.SetInt("levelStar_10", 3);
+													}
+													@bool = true;
+												}
+												else
+												{
+													// Level 11 is stored as levelStar_11.
+													if (levels_button.level11 && !@bool)
+													{
+														if (timer.timerStatic <= 20)
+														{
+															if (timer.timerStatic <= 6)
+															{
+																PlayerPrefs.SetInt("levelStar_11", 1);
+															}
+															else
+															{
+																PlayerPrefs.SetInt("levelStar_11", 2);
+															}
+														}
+														else
+														{
+															PlayerPrefs.SetInt("levelStar_11", 3);
+														}
+														@bool = true;
+													}
+													else
+													{
+														// Level 12 is stored as levelStar_12.
+														if (levels_button.level12 && !@bool)
+														{
+															if (timer.timerStatic <= 20)
+															{
+																if (timer.timerStatic <= 6)
+																{
+																	PlayerPrefs.SetInt("levelStar_12", 1);
+																}
+																else
+																{
+																	PlayerPrefs.SetInt("levelStar_12", 2);
+																}
+															}
+															else
+															{
+																PlayerPrefs.SetInt("levelStar_12", 3);
+															}
+															@bool = true;
+														}
+														else
+														{
+															// Level 13 is stored as levelStar_13.
+															if (levels_button.level13 && !@bool)
+															{
+																if (timer.timerStatic <= 20)
+																{
+																	if (timer.timerStatic <= 6)
+																	{
+																		PlayerPrefs.SetInt("levelStar_13", 1);
+																	}
+																	else
+																	{
+																		PlayerPrefs.SetInt("levelStar_13", 2);
+																	}
+																}
+																else
+																{
+																	PlayerPrefs.SetInt("levelStar_13", 3);
+																}
+																@bool = true;
+															}
+															else
+															{
+																// Level 14 is stored as levelStar_14.
+																if (levels_button.level14 && !@bool)
+																{
+																	if (timer.timerStatic <= 20)
+																	{
+																		if (timer.timerStatic <= 6)
+																		{
+																			PlayerPrefs.SetInt("levelStar_14", 1);
+																		}
+																		else
+																		{
+																			PlayerPrefs.SetInt("levelStar_14", 2);
+																		}
+																	}
+																	else
+																	{
+																		PlayerPrefs.SetInt("levelStar_14", 3);
+																	}
+																	@bool = true;
+																}
+																else
+																{
+																	// Level 15 is stored as levelStar_15.
+																	if (levels_button.level15 && !@bool)
+																	{
+																		if (timer.timerStatic <= 20)
+																		{
+																			if (timer.timerStatic <= 6)
+																			{
+																				PlayerPrefs.SetInt("levelStar_15", 1);
+																			}
+																			else
+																			{
+																				PlayerPrefs.SetInt("levelStar_15", 2);
+																			}
+																		}
+																		else
+																		{
+																			PlayerPrefs.SetInt("levelStar_15", 3);
+																		}
+																		@bool = true;
+																	}
+																	else
+																	{
+																		// Level 16 is stored as levelStar_16.
+																		if (levels_button.level16 && !@bool)
+																		{
+																			if (timer.timerStatic <= 20)
+																			{
+																				if (timer.timerStatic <= 6)
+																				{
+																					PlayerPrefs.SetInt("levelStar_16", 1);
+																				}
+																				else
+																				{
+																					PlayerPrefs.SetInt("levelStar_16", 2);
+																				}
+																			}
+																			else
+																			{
+																				PlayerPrefs.SetInt("levelStar_16", 3);
+																			}
+																			@bool = true;
+																		}
+																		else
+																		{
+																			// Level 17 is stored as levelStar_17.
+																			if (levels_button.level17 && !@bool)
+																			{
+																				if (timer.timerStatic <= 20)
+																				{
+																					if (timer.timerStatic <= 6)
+																					{
+																						PlayerPrefs.SetInt("levelStar_17", 1);
+																					}
+																					else
+																					{
+																						PlayerPrefs.SetInt("levelStar_17", 2);
+																					}
+																				}
+																				else
+																				{
+																					PlayerPrefs.SetInt("levelStar_17", 3);
+																				}
+																				@bool = true;
+																			}
+																			else
+																			{
+																				// Level 18 is stored as levelStar_18.
+																				if (levels_button.level18 && !@bool)
+																				{
+																					if (timer.timerStatic <= 20)
+																					{
+																						if (timer.timerStatic <= 6)
+																						{
+																							PlayerPrefs.SetInt("levelStar_18", 1);
+																						}
+																						else
+																						{
+																							PlayerPrefs.SetInt("levelStar_18", 2);
+																						}
+																					}
+																					else
+																					{
+																						PlayerPrefs.SetInt("levelStar_18", 3);
+																					}
+																					@bool = true;
+																				}
+																				else
+																				{
+																					// Level 19 is stored as levelStar_19.
+																					if (levels_button.level19 && !@bool)
+																					{
+																						if (timer.timerStatic <= 20)
+																						{
+																							if (timer.timerStatic <= 6)
+																							{
+																								PlayerPrefs.SetInt("levelStar_19", 1);
+																							}
+																							else
+																							{
+																								PlayerPrefs.SetInt("levelStar_19", 2);
+																							}
+																						}
+																						else
+																						{
+																							PlayerPrefs.SetInt("levelStar_19", 3);
+																						}
+																						@bool = true;
+																					}
+																					else
+																					{
+																						// Level 20 is stored as levelStar_20.
+																						if (levels_button.level20 && !@bool)
+																						{
+																							if (timer.timerStatic <= 20)
+																							{
+																								if (timer.timerStatic <= 6)
+																								{
+																									PlayerPrefs.SetInt("levelStar_20", 1);
+																								}
+																								else
+																								{
+																									PlayerPrefs.SetInt("levelStar_20", 2);
+																								}
+																							}
+																							else
+																							{
+																								PlayerPrefs.SetInt("levelStar_20", 3);
+																							}
+																							@bool = true;
+																						}
+																						else
+																						{
+																							// Level 21 is stored as levelStar_21.
+																							if (levels_button.level21 && !@bool)
+																							{
+																								if (timer.timerStatic <= 20)
+																								{
+																									if (timer.timerStatic <= 6)
+																									{
+																										PlayerPrefs.SetInt("levelStar_21", 1);
+																									}
+																									else
+																									{
+																										PlayerPrefs.SetInt("levelStar_21", 2);
+																									}
+																								}
+																								else
+																								{
+																									PlayerPrefs.SetInt("levelStar_21", 3);
+																								}
+																								@bool = true;
+																							}
+																							else
+																							{
+																								// Level 22 is stored as levelStar_22.
+																								if (levels_button.level22 && !@bool)
+																								{
+																									if (timer.timerStatic <= 20)
+																									{
+																										if (timer.timerStatic <= 6)
+																										{
+																											PlayerPrefs.SetInt("levelStar_22", 1);
+																										}
+																										else
+																										{
+																											PlayerPrefs.SetInt("levelStar_22", 2);
+																										}
+																									}
+																									else
+																									{
+																										PlayerPrefs.SetInt("levelStar_22", 3);
+																									}
+																									@bool = true;
+																								}
+																								else
+																								{
+																									// Level 23 is stored as levelStar_23.
+																									if (levels_button.level23 && !@bool)
+																									{
+																										if (timer.timerStatic <= 20)
+																										{
+																											if (timer.timerStatic <= 6)
+																											{
+																												PlayerPrefs.SetInt("levelStar_23", 1);
+																											}
+																											else
+																											{
+																												PlayerPrefs.SetInt("levelStar_23", 2);
+																											}
+																										}
+																										else
+																										{
+																											PlayerPrefs.SetInt("levelStar_23", 3);
+																										}
+																										@bool = true;
+																									}
+																									else
+																									{
+																										// Level 24 is stored as levelStar_24.
+																										if (levels_button.level24 && !@bool)
+																										{
+																											if (timer.timerStatic <= 20)
+																											{
+																												if (timer.timerStatic <= 6)
+																												{
+																													PlayerPrefs.SetInt("levelStar_24", 1);
+																												}
+																												else
+																												{
+																													PlayerPrefs.SetInt("levelStar_24", 2);
+																												}
+																											}
+																											else
+																											{
+																												PlayerPrefs.SetInt("levelStar_24", 3);
+																											}
+																											@bool = true;
+																										}
+																										else
+																										{
+																											// Level 25 is stored as levelStar_25.
+																											if (levels_button.level25 && !@bool)
+																											{
+																												if (timer.timerStatic <= 20)
+																												{
+																													if (timer.timerStatic <= 6)
+																													{
+																														PlayerPrefs.SetInt("levelStar_25", 1);
+																													}
+																													else
+																													{
+																														PlayerPrefs.SetInt("levelStar_25", 2);
+																													}
+																												}
+																												else
+																												{
+																													PlayerPrefs.SetInt("levelStar_25", 3);
+																												}
+																												@bool = true;
+																											}
+																											else
+																											{
+																												// Level 26 is stored as levelStar_26.
+																												if (levels_button.level26 && !@bool)
+																												{
+																													if (timer.timerStatic <= 20)
+																													{
+																														if (timer.timerStatic <= 6)
+																														{
+																															PlayerPrefs.SetInt("levelStar_26", 1);
+																														}
+																														else
+																														{
+																															PlayerPrefs.SetInt("levelStar_26", 2);
+																														}
+																													}
+																													else
+																													{
+																														PlayerPrefs.SetInt("levelStar_26", 3);
+																													}
+																													@bool = true;
+																												}
+																												else
+																												{
+																													// Level 27 is stored as levelStar_27.
+																													if (levels_button.level27 && !@bool)
+																													{
+																														if (timer.timerStatic <= 20)
+																														{
+																															if (timer.timerStatic <= 6)
+																															{
+																																PlayerPrefs.SetInt("levelStar_27", 1);
+																															}
+																															else
+																															{
+																																PlayerPrefs.SetInt("levelStar_27", 2);
+																															}
+																														}
+																														else
+																														{
+																															PlayerPrefs.SetInt("levelStar_27", 3);
+																														}
+																														@bool = true;
+																													}
+																													else
+																													{
+																														// Level 28 is stored as levelStar_28.
+																														if (levels_button.level28 && !@bool)
+																														{
+																															if (timer.timerStatic <= 20)
+																															{
+																																if (timer.timerStatic <= 6)
+																																{
+																																	PlayerPrefs.SetInt("levelStar_28", 1);
+																																}
+																																else
+																																{
+																																	PlayerPrefs.SetInt("levelStar_28", 2);
+																																}
+																															}
+																															else
+																															{
+																																PlayerPrefs.SetInt("levelStar_28", 3);
+																															}
+																															@bool = true;
+																														}
+																														else
+																														{
+																															// Level 29 is stored as levelStar_29.
+																															if (levels_button.level29 && !@bool)
+																															{
+																																if (timer.timerStatic <= 20)
+																																{
+																																	if (timer.timerStatic <= 6)
+																																	{
+																																		PlayerPrefs.SetInt("levelStar_29", 1);
+																																	}
+																																	else
+																																	{
+																																		PlayerPrefs.SetInt("levelStar_29", 2);
+																																	}
+																																}
+																																else
+																																{
+																																	PlayerPrefs.SetInt("levelStar_29", 3);
+																																}
+																																@bool = true;
+																															}
+																															else
+																															{
+																																// Level 30 is stored as levelStar_30.
+																																if (levels_button.level30 && !@bool)
+																																{
+																																	if (timer.timerStatic <= 20)
+																																	{
+																																		if (timer.timerStatic <= 6)
+																																		{
+																																			PlayerPrefs.SetInt("levelStar_30", 1);
+																																		}
+																																		else
+																																		{
+																																			PlayerPrefs.SetInt("levelStar_30", 2);
+																																		}
+																																	}
+																																	else
+																																	{
+																																		PlayerPrefs.SetInt("levelStar_30", 3);
+																																	}
+																																	@bool = true;
+																																}
+																																else
+																																{
+																																	// Level 31 is stored as levelStar_31.
+																																	if (levels_button.level31 && !@bool)
+																																	{
+																																		if (timer.timerStatic <= 20)
+																																		{
+																																			if (timer.timerStatic <= 6)
+																																			{
+																																				PlayerPrefs.SetInt("levelStar_31", 1);
+																																			}
+																																			else
+																																			{
+																																				PlayerPrefs.SetInt("levelStar_31", 2);
+																																			}
+																																		}
+																																		else
+																																		{
+																																			PlayerPrefs.SetInt("levelStar_31", 3);
+																																		}
+																																		@bool = true;
+																																	}
+																																	else
+																																	{
+																																		// Level 32 is stored as levelStar_32.
+																																		if (levels_button.level32 && !@bool)
+																																		{
+																																			if (timer.timerStatic <= 20)
+																																			{
+																																				if (timer.timerStatic <= 6)
+																																				{
+																																					PlayerPrefs.SetInt("levelStar_32", 1);
+																																				}
+																																				else
+																																				{
+																																					PlayerPrefs.SetInt("levelStar_32", 2);
+																																				}
+																																			}
+																																			else
+																																			{
+																																				PlayerPrefs.SetInt("levelStar_32", 3);
+																																			}
+																																			@bool = true;
+																																		}
+																																		else
+																																		{
+																																			// Level 33 is stored as levelStar_33.
+																																			if (levels_button.level33 && !@bool)
+																																			{
+																																				if (timer.timerStatic <= 20)
+																																				{
+																																					if (timer.timerStatic <= 6)
+																																					{
+																																						PlayerPrefs.SetInt("levelStar_33", 1);
+																																					}
+																																					else
+																																					{
+																																						PlayerPrefs.SetInt("levelStar_33", 2);
+																																					}
+																																				}
+																																				else
+																																				{
+																																					PlayerPrefs.SetInt("levelStar_33", 3);
+																																				}
+																																				@bool = true;
+																																			}
+																																			else
+																																			{
+																																				// Level 34 is stored as levelStar_34.
+																																				if (levels_button.level34 && !@bool)
+																																				{
+																																					if (timer.timerStatic <= 20)
+																																					{
+																																						if (timer.timerStatic <= 6)
+																																						{
+																																							PlayerPrefs.SetInt("levelStar_34", 1);
+																																						}
+																																						else
+																																						{
+																																							PlayerPrefs.SetInt("levelStar_34", 2);
+																																						}
+																																					}
+																																					else
+																																					{
+																																						PlayerPrefs.SetInt("levelStar_34", 3);
+																																					}
+																																					@bool = true;
+																																				}
+																																				else
+																																				{
+																																					// Level 35 is stored as levelStar_35.
+																																					if (levels_button.level35 && !@bool)
+																																					{
+																																						if (timer.timerStatic <= 20)
+																																						{
+																																							if (timer.timerStatic <= 6)
+																																							{
+																																								PlayerPrefs.SetInt("levelStar_35", 1);
+																																							}
+																																							else
+																																							{
+																																								PlayerPrefs.SetInt("levelStar_35", 2);
+																																							}
+																																						}
+																																						else
+																																						{
+																																							PlayerPrefs.SetInt("levelStar_35", 3);
+																																						}
+																																						@bool = true;
+																																					}
+																																					else
+																																					{
+																																						// Level 36 is stored as levelStar_36.
+																																						if (levels_button.level36 && !@bool)
+																																						{
+																																							if (timer.timerStatic <= 20)
+																																							{
+																																								if (timer.timerStatic <= 6)
+																																								{
+																																									PlayerPrefs.SetInt("levelStar_36", 1);
+																																								}
+																																								else
+																																								{
+																																									PlayerPrefs.SetInt("levelStar_36", 2);
+																																								}
+																																							}
+																																							else
+																																							{
+																																								PlayerPrefs.SetInt("levelStar_36", 3);
+																																							}
+																																							@bool = true;
+																																						}
+																																						else
+																																						{
+																																							// Level 37 is stored as levelStar_37.
+																																							if (levels_button.level37 && !@bool)
+																																							{
+																																								if (timer.timerStatic <= 20)
+																																								{
+																																									if (timer.timerStatic <= 6)
+																																									{
+																																										PlayerPrefs.SetInt("levelStar_37", 1);
+																																									}
+																																									else
+																																									{
+																																										PlayerPrefs.SetInt("levelStar_37", 2);
+																																									}
+																																								}
+																																								else
+																																								{
+																																									PlayerPrefs.SetInt("levelStar_37", 3);
+																																								}
+																																								@bool = true;
+																																							}
+																																							else
+																																							{
+																																								// Level 38 is stored as levelStar_38.
+																																								if (levels_button.level38 && !@bool)
+																																								{
+																																									if (timer.timerStatic <= 20)
+																																									{
+																																										if (timer.timerStatic <= 6)
+																																										{
+																																											PlayerPrefs.SetInt("levelStar_38", 1);
+																																										}
+																																										else
+																																										{
+																																											PlayerPrefs.SetInt("levelStar_38", 2);
+																																										}
+																																									}
+																																									else
+																																									{
+																																										PlayerPrefs.SetInt("levelStar_38", 3);
+																																									}
+																																									@bool = true;
+																																								}
+																																								else
+																																								{
+																																									// Level 39 is stored as levelStar_39.
+																																									if (levels_button.level39 && !@bool)
+																																									{
+																																										if (timer.timerStatic <= 20)
+																																										{
+																																											if (timer.timerStatic <= 6)
+																																											{
+																																												PlayerPrefs.SetInt("levelStar_39", 1);
+																																											}
+																																											else
+																																											{
+																																												PlayerPrefs.SetInt("levelStar_39", 2);
+																																											}
+																																										}
+																																										else
+																																										{
+																																											PlayerPrefs.SetInt("levelStar_39", 3);
+																																										}
+																																										@bool = true;
+																																									}
+																																									else
+																																									{
+																																										// Level 40 is the last one checked. A level flag
+																																										// beyond 40 would save nothing.
+																																										if (levels_button.level40 && !@bool)
+																																										{
+																																											if (timer.timerStatic <= 20)
+																																											{
+																																												if (timer.timerStatic <= 6)
+																																												{
+																																													PlayerPrefs.SetInt("levelStar_40", 1);
+																																												}
+																																												else
+																																												{
+																																													PlayerPrefs.SetInt("levelStar_40", 2);
+																																												}
+																																											}
+																																											else
+																																											{
+																																												PlayerPrefs.SetInt("levelStar_40", 3);
+																																											}
+																																											@bool = true;
+																																										}
+																																									}
+																																								}
+																																							}
+																																						}
+																																					}
+																																				}
+																																			}
+																																		}
+																																	}
+																																}
+																															}
+																														}
+																													}
+																												}
+																											}
+																										}
+																									}
+																								}
+																							}
+																						}
+																					}
+																				}
+																			}
+																		}
+																	}
+																}
+															}
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

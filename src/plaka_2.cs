@@ -1,0 +1,19 @@
+using System;
+using System.Text;
+using UnityEngine;
+
+[System.SerializableAttribute()]
+public class plaka_2 : MonoBehaviour
+{
+    TextMesh plakamiz;
+    string yeniPlaka;
+
+    public virtual void Start()
+    {
+
+        // Reads the saved plate once; later saves show only after reload.
+        yeniPlaka = PlayerPrefs.GetString("plaka");
+        GetComponent<TextMesh>().text = yeniPlaka;
+
+    }
+}
