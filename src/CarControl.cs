@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// The car's control component, looked up by CarExternalInput. The driving itself is in CarMain.
+/// </summary>
+public class CarControl : MonoBehaviour {
+}
