@@ -174,6 +174,7 @@ namespace Example
 			if (g.GetComponent<Image>() is Image i) line += $" image {i.sprite?.name ?? "blank"}" + (i.enabled ? "" : " (hidden)");
 			if (g.GetComponent<Renderer>() is Renderer r) line += " colour " + r.material.color;
 			if (g.GetComponent<Rigidbody>() is Rigidbody) line += $" at {g.transform.position} speed {g.GetComponent<Rigidbody>().velocity.magnitude:0.0}";
+			if (g.transform.parent?.GetComponent<Scenes.Layout>() != null) line += $" at {g.transform.position}";
 			if (g.GetComponent<Camera>() is Camera c) line += c.enabled ? " (camera on)" : " (camera off)";
 			float yaw = g.transform.eulerAngles.y;
 			if (Math.Round(yaw) % 360 != 0) line += $" yaw {yaw:0}";

@@ -195,7 +195,7 @@ namespace Example
 		public class Layout : MonoBehaviour
 		{
 			public GameObject car, finish, obstacle;
-			public float finishAhead = 12, obstacleAhead = 25;
+			public float finishAhead = 8, obstacleAhead = 20;
 
 			public void Start()
 			{
