@@ -124,7 +124,7 @@ public class CarExternalInput : MonoBehaviour
 
 		public virtual void  OnGUI ()
 		{
-				if(PlayerPrefs.GetInt("direksiyon")==2)
+				if(PlayerPrefs.GetInt("denemeControl")==2)
 				return;
 
 			// The matrix is restored afterwards so the rotation does not affect other GUI drawing.

@@ -175,3 +175,33 @@ public class CityTests : Play
 		Assert.Equal("level_select_new", Application.loadedLevelName);
 	}
 }
+
+public class ControlChoiceTests : Play
+{
+	static float Yaw => Mathf.DeltaAngle(0, Host.SceneObjects.First(g => g.name == "car").transform.eulerAngles.y);
+
+	[Fact]
+	public void TiltChoiceHidesTheWheelAndSteersByTilt()
+	{
+		TapGui("Controls");
+		TapGui("Tilt");
+		Run("press Play", "press 1", "press Gaz", "wait 10");
+		Assert.DoesNotContain(Host.Drawn, i => i.text == "wheel");
+		Run("touch 1 212 350", "move 1 350 205", "wait 5");
+		Assert.Equal(90, Yaw, 2);
+		Run("lift 1", "tilt 0.5", "wait 5");
+		Assert.True(Yaw > 90.5f);
+	}
+
+	[Fact]
+	public void WheelChoiceDrawsTheWheelAndIgnoresTilt()
+	{
+		TapGui("Controls");
+		TapGui("Steering Wheel");
+		Run("press Play", "press 1", "press Gaz", "tilt 0.5", "wait 10");
+		Assert.Contains(Host.Drawn, i => i.text == "wheel");
+		Assert.Equal(90, Yaw, 2);
+		Run("touch 1 212 350", "move 1 350 205", "wait 5");
+		Assert.True(Yaw > 90.5f);
+	}
+}
