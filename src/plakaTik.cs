@@ -55,9 +55,10 @@ public class plakaTik : MonoBehaviour
          
         // Runs every frame, so text typed in the dialog shows on the plate before it is saved.
         GetComponentInChildren<TextMesh>().text = stringToEdit;
-        if (Input.GetMouseButtonDown(0) && plakaCol.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity))
+        if (play_ui.plakaDeger || (Input.GetMouseButtonDown(0) && plakaCol.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity)))
         {
 plaka1 = true;
+play_ui.plakaDeger = false;
         }
         if (Input.GetMouseButtonDown(0) && (renkCol.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity)))
         {

@@ -112,3 +112,25 @@ public class MainMenuTests : Play
 		Assert.True(Vector3.Distance(Find("intro").transform.position, Find("intro_spot").transform.position) < 0.01f);
 	}
 }
+
+public class PlakaButtonTests : Play
+{
+	[Fact]
+	public void PlakaButtonOpensThePlateDialogUntilItIsClosed()
+	{
+		Assert.DoesNotContain(Host.Drawn, i => i.kind == "box");
+		TapGui("Plaka");
+		Run("wait 1");
+		TapGui("", 1);
+		Run("type 01 PL 42");
+		TapGui("tick");
+		Assert.Equal("01 PL 42", PlayerPrefs.GetString("plaka"));
+		Run("wait 5");
+		Assert.DoesNotContain(Host.Drawn, i => i.kind == "box");
+		TapGui("Plaka");
+		Run("wait 1");
+		TapGui("cross");
+		Run("wait 5");
+		Assert.DoesNotContain(Host.Drawn, i => i.kind == "box");
+	}
+}
