@@ -9,12 +9,13 @@ public class CarMain : MonoBehaviour {
     public static int gaz;
     public static int fren;
     public static int elFreni;
-    public float maxSpeed = 15f;
-    public float acceleration = 5f;
-    public float brakeForce = 10f;
-    public float handbrakeForce = 20f;
-    public float rollOut = 2f;
-    public float turnSpeed = 90f;
+    // Speeds in metres a second, their changes in metres a second each second, turns in degrees a second.
+    const float maxSpeed = 15f;
+    const float acceleration = 5f;
+    const float brakeForce = 10f;
+    const float handbrakeForce = 20f;
+    const float rollOut = 2f;
+    const float turnSpeed = 90f;
     float speed;
 
     public virtual void Update(  ) {

@@ -24,7 +24,6 @@ namespace UnityEngine
 		internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 
 		public static Touch[] touches => current.ToArray();
-		public static int touchCount => current.Length;
 		/// <summary>A touch that begins also presses mouse button 0 at its point.</summary>
 		public static Vector3 mousePosition { get; internal set; }
 		public static Vector3 acceleration { get; internal set; }

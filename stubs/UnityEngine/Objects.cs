@@ -20,7 +20,6 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) => !(a == b);
 		public override bool Equals(object o) => ReferenceEquals(this, o);
 		public override int GetHashCode() => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
-		public override string ToString() => name;
 
 		/// <summary>Copies the object with its children and components into the loaded scene.</summary>
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
@@ -85,7 +84,6 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
-		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 		public Collider collider => gameObject.collider;
 		public Renderer renderer => gameObject.renderer;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
