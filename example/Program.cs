@@ -128,10 +128,14 @@ namespace Example
 			Frames(1);
 		}
 
+		/// <summary>The component on the first active object (of that name, if one is given) that has it.</summary>
+		static T FirstActive<T>(string name) where T : Component =>
+			Host.SceneObjects.Where(g => g.activeInHierarchy && (name == null || g.name == name)).Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
+
 		/// <summary>A click on the first active button of that name, unless an overlay covers it.</summary>
 		public static void Press(string name)
 		{
-			Button button = Host.SceneObjects.Where(g => g.activeInHierarchy && g.name == name).Select(g => g.GetComponent<Button>()).FirstOrDefault(b => b != null);
+			Button button = FirstActive<Button>(name);
 			if (button == null) Host.Print("no button " + name);
 			else if (button.cover && button.cover.activeInHierarchy) Host.Print($"button {name} is covered by {button.cover.name}");
 			else
@@ -142,7 +146,7 @@ namespace Example
 		/// <summary>Typed text goes into the active input field of the screen, else into the focused GUI text field.</summary>
 		static void Type(string text)
 		{
-			InputField field = Host.SceneObjects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<InputField>()).FirstOrDefault(f => f != null);
+			InputField field = FirstActive<InputField>(null);
 			if (field != null) field.textComponent.text += text;
 			else Host.Type(text);
 		}
@@ -173,7 +177,7 @@ namespace Example
 			if (g.GetComponent<Text>() is Text t) line += $" text \"{t.text}\"";
 			if (g.GetComponent<Image>() is Image i) line += $" image {i.sprite?.name ?? "blank"}" + (i.enabled ? "" : " (hidden)");
 			if (g.GetComponent<Renderer>() is Renderer r) line += " colour " + r.material.color;
-			if (g.GetComponent<Rigidbody>() is Rigidbody) line += $" at {g.transform.position} speed {g.GetComponent<Rigidbody>().velocity.magnitude:0.0}";
+			if (g.GetComponent<Rigidbody>() is Rigidbody body) line += $" at {g.transform.position} speed {body.velocity.magnitude:0.0}";
 			if (g.transform.parent?.GetComponent<Scenes.Layout>() != null) line += $" at {g.transform.position}";
 			if (g.GetComponent<Camera>() is Camera c) line += c.enabled ? " (camera on)" : " (camera off)";
 			float yaw = g.transform.eulerAngles.y;
