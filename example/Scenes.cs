@@ -25,8 +25,6 @@ namespace Example
 
 	public static class Scenes
 	{
-		public static readonly string[] Names = { "main_menu", "level_select_new", "level_select", "garaj", "TheCity" };
-
 		public static void Register()
 		{
 			Host.RegisterScene("main_menu", MainMenu);

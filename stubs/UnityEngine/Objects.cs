@@ -52,13 +52,11 @@ namespace UnityEngine
 			if (value) Host.WakeUp(this);
 		}
 
-		void Attach(Component c)
+		internal void Attach(Component c)
 		{
 			c.gameObject = this;
 			components.Add(c);
 		}
-
-		internal void Add(Component c) => Attach(c);
 
 		public T AddComponent<T>() where T : Component, new()
 		{
@@ -105,7 +103,7 @@ namespace UnityEngine
 			Component c = (Component)MemberwiseClone();
 			c.gameObject = null;
 			if (c is MonoBehaviour b) b.awoken = b.started = false;
-			owner.Add(c);
+			owner.Attach(c);
 			return c;
 		}
 	}
