@@ -2,8 +2,8 @@ using UnityEngine;
 
 
 /// <summary>
-/// Eases this object toward ObjectB and turns it each frame, but only while touch_camera.asd is
-/// set.
+/// Eases this object toward ObjectB and turns it until its yaw reaches -30, but only while
+/// touch_camera.asd is set.
 /// </summary>
 public class izleme_obje: MonoBehaviour {
 	
@@ -29,7 +29,8 @@ public class izleme_obje: MonoBehaviour {
 			transform.position = Vector3.Lerp (transform.position, ObjectB.transform.position, increment);
 		
 			transform.Rotate (0, -40 * Time.deltaTime, 0);
-			if (!(transform.localEulerAngles.y <= -30)) {
+			// localEulerAngles.y runs 0 to 360; DeltaAngle reads it as -180 to 180.
+			if (Mathf.DeltaAngle (0, transform.localEulerAngles.y) < -30) {
 				Vector3 angles = transform.localEulerAngles;
 				angles.y = -30;
 				transform.localEulerAngles = angles;

@@ -25,7 +25,10 @@ public class kamera_touch: MonoBehaviour {
 		
 		Vector3 direction = ObjectB.transform.position - transform.position;
 		
-		rotation = Quaternion.LookRotation (direction);
+		// Once the camera sits at ObjectB the direction is zero; it keeps the last facing.
+		if (direction != Vector3.zero) {
+			rotation = Quaternion.LookRotation (direction);
+		}
 		
 		transform.rotation = Quaternion.Slerp (transform.rotation, rotation, increment);
 	}

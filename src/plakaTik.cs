@@ -380,10 +380,10 @@ play_ui.plakaDeger = false;
             jant3.SetActive(false);
             // Value 4 shows the jant2 objects again with these materials tinted red. Value 2 sets
             // them back to white, or the red would remain.
-            jant21.renderer.material.color = Color.white;
-            jant22.renderer.material.color = Color.white;
-            jant23.renderer.material.color = Color.white;
-            jant24.renderer.material.color = Color.white;
+            jant21.GetComponent<Renderer>().material.color = Color.white;
+            jant22.GetComponent<Renderer>().material.color = Color.white;
+            jant23.GetComponent<Renderer>().material.color = Color.white;
+            jant24.GetComponent<Renderer>().material.color = Color.white;
 
         }
         if (PlayerPrefs.GetInt("jant") == 3)
@@ -399,10 +399,10 @@ play_ui.plakaDeger = false;
             jant1.SetActive(false);
             jant2.SetActive(true);
             jant3.SetActive(false);
-            jant21.renderer.material.color = Color.red;
-            jant22.renderer.material.color = Color.red;
-            jant23.renderer.material.color = Color.red;
-            jant24.renderer.material.color = Color.red;
+            jant21.GetComponent<Renderer>().material.color = Color.red;
+            jant22.GetComponent<Renderer>().material.color = Color.red;
+            jant23.GetComponent<Renderer>().material.color = Color.red;
+            jant24.GetComponent<Renderer>().material.color = Color.red;
         }
 
         // The paint choice is only stored here; this script does not apply it to the car.
@@ -445,8 +445,8 @@ play_ui.plakaDeger = false;
         }
     }
     /// <summary>
-    /// Draws the plate dialog while plaka1 is set. Tick saves the text and closes, cross only
-    /// closes.
+    /// Draws the plate dialog while plaka1 is set. Tick saves the text and closes, cross puts
+    /// back the saved text and closes.
     /// </summary>
     public virtual void OnGUI()
     {
@@ -472,7 +472,7 @@ play_ui.plakaDeger = false;
 
             if (GUI.Button(new Rect(Screen.width - Screen.width / 1.333f + Screen.width / 20 * 3 + Screen.width / 128 - Screen.width / 64, Screen.height - (Screen.height - (Screen.width / 8) - (Screen.width / 32)) + (Screen.height / 6), Screen.width / 12, Screen.width / 12), string.Empty, cross))
             {
-
+                stringToEdit = PlayerPrefs.GetString("plaka");
                 plaka1 = false;
             }
 

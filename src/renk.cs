@@ -9,31 +9,31 @@ public class renk : MonoBehaviour {
         // Only indexes 1 to 9 map to colours; 0, which is the default when no key is stored,
         // leaves the material unchanged.
         if (PlayerPrefs.GetInt("renk") == 1) {
-            this.renderer.material.color = Color.red;
+            GetComponent<Renderer>().material.color = Color.red;
         }
         if (PlayerPrefs.GetInt("renk") == 2) {
-            this.renderer.material.color = Color.white;
+            GetComponent<Renderer>().material.color = Color.white;
         }
         if (PlayerPrefs.GetInt("renk") == 3) {
-            this.renderer.material.color = Color.grey;
+            GetComponent<Renderer>().material.color = Color.grey;
         }
         if (PlayerPrefs.GetInt("renk") == 4) {
-            this.renderer.material.color = Color.yellow;
+            GetComponent<Renderer>().material.color = Color.yellow;
         }
         if (PlayerPrefs.GetInt("renk") == 5) {
-            this.renderer.material.color = Color.blue;
+            GetComponent<Renderer>().material.color = Color.blue;
         }
         if (PlayerPrefs.GetInt("renk") == 6) {
-            this.renderer.material.color = Color.black;
+            GetComponent<Renderer>().material.color = Color.black;
         }
         if (PlayerPrefs.GetInt("renk") == 7) {
-            this.renderer.material.color = Color.cyan;
+            GetComponent<Renderer>().material.color = Color.cyan;
         }
         if (PlayerPrefs.GetInt("renk") == 8) {
-            this.renderer.material.color = Color.magenta;
+            GetComponent<Renderer>().material.color = Color.magenta;
         }
         if (PlayerPrefs.GetInt("renk") == 9) {
-            this.renderer.material.color = Color.green;
+            GetComponent<Renderer>().material.color = Color.green;
         }
     }
 }

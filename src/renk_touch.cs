@@ -11,7 +11,7 @@ public class renk_touch : MonoBehaviour {
     public virtual void Start(  ) {
     }
     public virtual void Update(  ) {
-        if (Input.GetMouseButtonDown(0) && this.collider.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity)) {
+        if (Input.GetMouseButtonDown(0) && GetComponent<Collider>().Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity)) {
             // Cycles 1 to 9: after 9 it wraps to 1, never back to 0.
             sayi++;
             if (sayi == 10)

@@ -29,9 +29,8 @@ public class rotateCar : MonoBehaviour {
                     // Rotation is scaled by deltaTime, so moveSpeed is in degrees per second and
                     // stays frame-rate independent.
                     transform.Rotate((-Vector3.up * Time.deltaTime * moveSpeed));
-                    // Ended always releases; Canceled releases only if the touch is still over the
-                    // texture.
-                    if ((dokunma.phase == TouchPhase.Ended) || ((dokunma.phase == TouchPhase.Canceled) && (sagTex.HitTest(dokunma.position) == true))) {
+                    // Ended or Canceled releases the side.
+                    if ((dokunma.phase == TouchPhase.Ended) || (dokunma.phase == TouchPhase.Canceled)) {
                         sagaDon = false;
                     }
                 }
@@ -53,7 +52,7 @@ public class rotateCar : MonoBehaviour {
                 if (dokunma.fingerId == touchId2) {
                     // Opposite sign to the right side, so the left texture turns the other way.
                     transform.Rotate((Vector3.up * Time.deltaTime * moveSpeed));
-                    if ((dokunma.phase == TouchPhase.Ended) || ((dokunma.phase == TouchPhase.Canceled) && (solTex.HitTest(dokunma.position) == true)))
+                    if ((dokunma.phase == TouchPhase.Ended) || (dokunma.phase == TouchPhase.Canceled))
                         solaDon = false;
                 }
             }

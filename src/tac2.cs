@@ -11,7 +11,7 @@ public class tac2 : MonoBehaviour {
     public virtual void Start(  ) {
     }
     public virtual void Update(  ) {
-        if (Input.GetMouseButtonDown(0) && this.collider.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity)) {
+        if (Input.GetMouseButtonDown(0) && GetComponent<Collider>().Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity)) {
             sayi++;
             if (sayi == 5)
                 sayi = 1;

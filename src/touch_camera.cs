@@ -12,7 +12,7 @@ public class touch_camera : MonoBehaviour {
         asd = false;
     }
     public virtual void Update(  ) {
-        if (Input.GetMouseButtonDown(0) && this.collider.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity)) {
+        if (Input.GetMouseButtonDown(0) && GetComponent<Collider>().Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity)) {
             asd = true;
         }
     }

@@ -83,6 +83,8 @@ public class MainMenuTests : Play
 		Assert.Equal("", PlayerPrefs.GetString("plaka"));
 		Assert.False(Drawn("ABCDEFGHIJ"));
 		Run("tap plate");
+		TapGui("", 1);
+		Run("type ABCDEFGHIJ");
 		TapGui("tick");
 		Assert.Equal("ABCDEFGHIJ", PlayerPrefs.GetString("plaka"));
 		Run("wait 1");
@@ -107,9 +109,13 @@ public class MainMenuTests : Play
 		Vector3 start = Find("orbit").transform.position;
 		Run("wait 5");
 		Assert.Equal(start, Find("orbit").transform.position);
-		Run("tap showroom", "wait 20");
+		Run("tap showroom", "wait 5");
+		Assert.InRange(Mathf.DeltaAngle(0, Find("orbit").transform.eulerAngles.y), -29, -1);
+		Run("wait 15");
+		Assert.Equal(-30, Mathf.DeltaAngle(0, Find("orbit").transform.eulerAngles.y), 2);
 		Assert.True(Vector3.Distance(Find("orbit").transform.position, Find("orbit_spot").transform.position) < Vector3.Distance(start, Find("orbit_spot").transform.position) / 2);
 		Assert.True(Vector3.Distance(Find("intro").transform.position, Find("intro_spot").transform.position) < 0.01f);
+		Assert.Equal(90, Find("intro").transform.eulerAngles.y, 2);
 	}
 }
 

@@ -230,7 +230,7 @@ namespace UnityEngine
 		{
 			foreach (Rigidbody rb in objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<Rigidbody>()).Where(r => r != null))
 				rb.transform.position += rb.velocity * FrameStep;
-			List<Collider> colliders = objects.Where(g => g.activeInHierarchy).Select(g => g.collider).Where(c => c != null).ToList();
+			List<Collider> colliders = objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<Collider>()).Where(c => c != null).ToList();
 			var now = new HashSet<(Collider, Collider)>();
 			foreach (Collider a in colliders.Where(c => c.GetComponent<Rigidbody>() != null))
 				foreach (Collider b in colliders)

@@ -70,8 +70,6 @@ namespace UnityEngine
 		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 		public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 		public T GetComponentInChildren<T>() => transform.GetComponentInChildren<T>();
-		public Renderer renderer => GetComponent<Renderer>();
-		public Collider collider => GetComponent<Collider>();
 
 		/// <summary>The first active object in the loaded scene with that name.</summary>
 		public static GameObject Find(string name) => Host.objects.FirstOrDefault(g => g.activeInHierarchy && g.name == name);
@@ -82,8 +80,6 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
-		public Collider collider => gameObject.collider;
-		public Renderer renderer => gameObject.renderer;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 
