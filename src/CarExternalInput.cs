@@ -25,7 +25,7 @@ public class CarExternalInput : MonoBehaviour
 		
 		public virtual void  Awake ()
 		{
-			m_CarControl = ((CarControl)GetComponent (typeof (CarControl))); // get the CarControl script
+			m_CarControl = GetComponent<CarControl>(); // get the CarControl script
 		}
 		
 		public virtual void  Start ()

@@ -20,7 +20,7 @@ public class SmoothFollow : MonoBehaviour
 	{
 		// Exits when the target is unassigned or destroyed. Unity's bool conversion treats a
 		// destroyed object as false.
-		if (!((bool) target)) return;
+		if (!target) return;
 		//    Early out if we don't have a target
 		//  Calculate the current rotation angles
 		float wantedRotationAngle = target.eulerAngles.y;

@@ -19,14 +19,13 @@ public class gameOver : MonoBehaviour {
         rastgeleSayi = Random.Range(0, 3);
     }
     public virtual void Update(  ) {
-        var bir = 0;
         if (collision_detect.gameOver) {
             // Runs every frame while gameOver is true, so inputs are forced to zero even if a
             // button is still held.
             timer.zamanDevam = false;
             CarExternalInput.wheelAngle = 0;
-            CarMain.gaz = ((int)bir);
-            CarMain.fren = ((int)bir);
+            CarMain.gaz = 0;
+            CarMain.fren = 0;
             controlCanvas.SetActive(false);
             // The panel is optional; without it the controls are still hidden and startapp is
             // never shown.

@@ -167,14 +167,14 @@ public class garaj_script : MonoBehaviour
 	{
 		// Each panel turns the car to its own yaw over 2 seconds: 60 for colour, 90 for rims, 150
 		// for spoiler, 180 for exhaust and plate. Closing a panel returns the yaw to 30.
-		iTween.RotateTo(araba, new Vector3((float)0, (float)60, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 60, 0), 2f);
 		b_ana.SetActive(false);
 		b_renk.SetActive(true);
 	}
 
 	public virtual void Renk_back()
 	{
-		iTween.RotateTo(araba, new Vector3((float)0, (float)30, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 30, 0), 2f);
 		b_ana.SetActive(true);
 		b_renk.SetActive(false);
 	}
@@ -228,14 +228,14 @@ public class garaj_script : MonoBehaviour
 
 	public virtual void Spoyler()
 	{
-		iTween.RotateTo(araba, new Vector3((float)0, (float)150, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 150, 0), 2f);
 		b_ana.SetActive(false);
 		b_spoyler.SetActive(true);
 	}
 
 	public virtual void Spoyler_back()
 	{
-		iTween.RotateTo(araba, new Vector3((float)0, (float)30, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 30, 0), 2f);
 		b_ana.SetActive(true);
 		b_spoyler.SetActive(false);
 	}
@@ -282,14 +282,14 @@ public class garaj_script : MonoBehaviour
 
 	public virtual void Jant()
 	{
-		iTween.RotateTo(araba, new Vector3((float)0, (float)90, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 90, 0), 2f);
 		b_ana.SetActive(false);
 		b_jant.SetActive(true);
 	}
 
 	public virtual void Jant_back()
 	{
-		iTween.RotateTo(araba, new Vector3((float)0, (float)30, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 30, 0), 2f);
 		b_ana.SetActive(true);
 		b_jant.SetActive(false);
 	}
@@ -328,14 +328,14 @@ public class garaj_script : MonoBehaviour
 
 	public virtual void Egzoz()
 	{
-		iTween.RotateTo(araba, new Vector3((float)0, (float)180, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 180, 0), 2f);
 		b_ana.SetActive(false);
 		b_egzoz.SetActive(true);
 	}
 
 	public virtual void Egzoz_back()
 	{
-		iTween.RotateTo(araba, new Vector3((float)0, (float)30, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 30, 0), 2f);
 		b_ana.SetActive(true);
 		b_egzoz.SetActive(false);
 	}
@@ -382,14 +382,14 @@ public class garaj_script : MonoBehaviour
 
 	public virtual void Plaka()
 	{
-		iTween.RotateTo(araba, new Vector3((float)0, (float)180, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 180, 0), 2f);
 		b_ana.SetActive(false);
 		b_plaka.SetActive(true);
 	}
 
 	public virtual void Plaka_back()
 	{
-		iTween.RotateTo(araba, new Vector3((float)0, (float)30, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 30, 0), 2f);
 		b_ana.SetActive(true);
 		b_plaka.SetActive(false);
 	}
@@ -405,14 +405,14 @@ public class garaj_script : MonoBehaviour
 		plaka_mesh.text = plaka_st;
 		b_ana.SetActive(true);
 		b_plaka.SetActive(false);
-		iTween.RotateTo(araba, new Vector3((float)0, (float)30, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 30, 0), 2f);
 	}
 
 	public virtual void Plaka_ret()
 	{
 		b_ana.SetActive(true);
 		b_plaka.SetActive(false);
-		iTween.RotateTo(araba, new Vector3((float)0, (float)30, (float)0), 2f);
+		iTween.RotateTo(araba, new Vector3(0, 30, 0), 2f);
 	}
 
 	public virtual void Main()

@@ -35,12 +35,11 @@ public class levelFinished_new : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// Throttle, brake and handbrake start at zero; casting 0 through float leaves it 0.
-		int num = 0;
+		// Throttle, brake and handbrake start at zero.
 		@bool = false;
-		CarMain.gaz = (int)(float)num;
-		CarMain.fren = (int)(float)num;
-		CarMain.elFreni = (int)(float)num;
+		CarMain.gaz = 0;
+		CarMain.fren = 0;
+		CarMain.elFreni = 0;
 	}
 
 	/// <summary>
@@ -64,9 +63,8 @@ public class levelFinished_new : MonoBehaviour
 			// Steering, throttle and brake are zeroed on every such frame. elFreni is left as it
 			// is here, unlike in Start.
 			CarExternalInput.wheelAngle = 0;
-			int num = 0;
-			CarMain.gaz = (int)(float)num;
-			CarMain.fren = (int)(float)num;
+			CarMain.gaz = 0;
+			CarMain.fren = 0;
 			controlCanvas.SetActive(false);
 			// Flags are checked from level 1 up to 40, and only the first true one gets a score.
 			// @bool limits that to one write per component instance. If no flag is true, nothing

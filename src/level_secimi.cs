@@ -65,13 +65,10 @@ public class level_secimi : MonoBehaviour
     //------------
     public void Awake()
     {
-        // Comparing against true is the same as testing the flag directly.
-        bool isReady = true;
-
         // The blocks are independent ifs, not else-ifs. If more than one flag were true, every
         // matching layout would spawn, and the highest-numbered level would set the car's final
         // pose. levels_button.Start clears all flags, so one menu pick leaves exactly one set.
-        if (levels_button.level1 == isReady)
+        if (levels_button.level1)
         {
             // Layouts spawn at the world origin with no rotation, so their placement comes from
             // the prefab itself. Any change to a prefab's root offset shifts the whole level.
@@ -84,21 +81,21 @@ public class level_secimi : MonoBehaviour
             car.transform.rotation = Quaternion.Euler(0, 90, 0);
         }
 
-        if (levels_button.level2 == isReady)
+        if (levels_button.level2)
         {
             Instantiate(lvl2, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(173, 68.25f, -299);
             car.transform.rotation = Quaternion.Euler(0, 90, 0);
         }
 
-        if (levels_button.level3 == isReady)
+        if (levels_button.level3)
         {
             Instantiate(lvl3, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(173, 68.25f, -299);
             car.transform.rotation = Quaternion.Euler(0, 90, 0);
         }
 
-        if (levels_button.level4 == isReady)
+        if (levels_button.level4)
         {
             Instantiate(lvl4, new Vector3(0, 0, 0), Quaternion.identity);
             // Level 4 shares level 5's start point but faces +Z instead of +X.
@@ -106,83 +103,83 @@ public class level_secimi : MonoBehaviour
             car.transform.rotation = Quaternion.Euler(0, 0, 0);
         }
 
-        if (levels_button.level5 == isReady)
+        if (levels_button.level5)
         {
             Instantiate(lvl5, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(397, 78, -399);
             car.transform.rotation = Quaternion.Euler(0, 90, 0);
         }
 
-        if (levels_button.level6 == isReady)
+        if (levels_button.level6)
         {
             Instantiate(lvl6, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(160, 68.5f, 105);
             car.transform.rotation = Quaternion.Euler(0, 90, 0);
         }
 
-        if (levels_button.level7 == isReady)
+        if (levels_button.level7)
         {
             Instantiate(lvl7, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(187, 68.5f, 3);
             car.transform.rotation = Quaternion.Euler(0, -90, 0);
         }
 
-        if (levels_button.level8 == isReady)
+        if (levels_button.level8)
         {
             Instantiate(lvl8, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(441, 78, 105);
             car.transform.rotation = Quaternion.Euler(0, -90, 0);
         }
 
-        if (levels_button.level9 == isReady)
+        if (levels_button.level9)
         {
             Instantiate(lvl9, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(315, 78, 107);
             car.transform.rotation = Quaternion.Euler(0, -90, 0);
         }
 
-        if (levels_button.level10 == isReady)
+        if (levels_button.level10)
         {
             Instantiate(lvl10, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(315, 78, 107);
             car.transform.rotation = Quaternion.Euler(0, -90, 0);
         }
 
-        if (levels_button.level11 == isReady)
+        if (levels_button.level11)
         {
             Instantiate(lvl11, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(315, 78, 107);
             car.transform.rotation = Quaternion.Euler(0, -90, 0);
         }
 
-        if (levels_button.level12 == isReady)
+        if (levels_button.level12)
         {
             Instantiate(lvl12, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(152, 68.5f, -19);
             car.transform.rotation = Quaternion.Euler(0, -90, 0);
         }
-        if (levels_button.level13 == isReady)
+        if (levels_button.level13)
         {
             Instantiate(lvl13, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(152, 68.5f, -19);
             car.transform.rotation = Quaternion.Euler(0, -90, 0);
         }
 
-        if (levels_button.level14 == isReady)
+        if (levels_button.level14)
         {
             Instantiate(lvl14, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(152, 68.5f, -19);
             car.transform.rotation = Quaternion.Euler(0, 90, 0);
         }
 
-        if (levels_button.level15 == isReady)
+        if (levels_button.level15)
         {
             Instantiate(lvl15, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(152, 68.5f, -19);
             car.transform.rotation = Quaternion.Euler(0, 90, 0);
         }
 
-        if (levels_button.level16 == isReady)
+        if (levels_button.level16)
         {
             Instantiate(lvl16, new Vector3(0, 0, 0), Quaternion.identity);
             // Level 16's start point differs from levels 17 and 18.
@@ -190,63 +187,63 @@ public class level_secimi : MonoBehaviour
             car.transform.rotation = Quaternion.Euler(0, -90, 0);
         }
 
-        if (levels_button.level17 == isReady)
+        if (levels_button.level17)
         {
             Instantiate(lvl17, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(595, 78, -244);
             car.transform.rotation = Quaternion.Euler(0, 180, 0);
         }
 
-        if (levels_button.level18 == isReady)
+        if (levels_button.level18)
         {
             Instantiate(lvl18, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(595, 78, -244);
             car.transform.rotation = Quaternion.Euler(0, 180, 0);
         }
 
-        if (levels_button.level19 == isReady)
+        if (levels_button.level19)
         {
             Instantiate(lvl19, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(0, 68.5f, -164);
             car.transform.rotation = Quaternion.Euler(0, 180, 0);
         }
 
-        if (levels_button.level20 == isReady)
+        if (levels_button.level20)
         {
             Instantiate(lvl20, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(0, 68.5f, -164);
             car.transform.rotation = Quaternion.Euler(0, 180, 0);
         }
 
-        if (levels_button.level21 == isReady)
+        if (levels_button.level21)
         {
             Instantiate(lvl21, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(362, 78.5f, -146);
             car.transform.rotation = Quaternion.Euler(0, 0, 0);
         }
 
-        if (levels_button.level22 == isReady)
+        if (levels_button.level22)
         {
             Instantiate(lvl22, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(362, 78.5f, -146);
             car.transform.rotation = Quaternion.Euler(0, 0, 0);
         }
 
-        if (levels_button.level23 == isReady)
+        if (levels_button.level23)
         {
             Instantiate(lvl23, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(404, 78.5f, 14);
             car.transform.rotation = Quaternion.Euler(0, -90, 0);
         }
 
-        if (levels_button.level24 == isReady)
+        if (levels_button.level24)
         {
             Instantiate(lvl24, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(404, 78.5f, 14);
             car.transform.rotation = Quaternion.Euler(0, -90, 0);
         }
 
-        if (levels_button.level25 == isReady)
+        if (levels_button.level25)
         {
             Instantiate(lvl25, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(233, 69, 226);
@@ -255,47 +252,47 @@ public class level_secimi : MonoBehaviour
             car.transform.rotation = Quaternion.Euler(0, 150, 0);
         }
 
-        if (levels_button.level26 == isReady)
+        if (levels_button.level26)
         {
             Instantiate(lvl26, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(233, 69, 226);
             car.transform.rotation = Quaternion.Euler(0, 150, 0);
         }
 
-        if (levels_button.level27 == isReady)
+        if (levels_button.level27)
         {
             Instantiate(lvl27, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(233, 69, 226);
             car.transform.rotation = Quaternion.Euler(0, 150, 0);
         }
 
-        if (levels_button.level28 == isReady)
+        if (levels_button.level28)
         {
             Instantiate(lvl28, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(340, 78, -24);
             car.transform.rotation = Quaternion.Euler(0, 0, 0);
         }
 
-        if (levels_button.level29 == isReady)
+        if (levels_button.level29)
         {
             Instantiate(lvl29, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(340, 78, -24);
             car.transform.rotation = Quaternion.Euler(0, 0, 0);
         }
 
-        if (levels_button.level30 == isReady)
+        if (levels_button.level30)
         {
             Instantiate(lvl30, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(340, 78, -24);
             car.transform.rotation = Quaternion.Euler(0, 0, 0);
         }
-        if (levels_button.level31 == isReady)
+        if (levels_button.level31)
         {
             Instantiate(lvl31, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(340, 78, -24);
             car.transform.rotation = Quaternion.Euler(0, 0, 0);
         }
-        if (levels_button.level32 == isReady)
+        if (levels_button.level32)
         {
             Instantiate(lvl32, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(615, 78.5f, 22);
@@ -303,49 +300,49 @@ public class level_secimi : MonoBehaviour
             // this start.
             car.transform.rotation = Quaternion.Euler(0, -80, 0);
         }
-        if (levels_button.level33 == isReady)
+        if (levels_button.level33)
         {
             Instantiate(lvl33, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(615, 78.5f, 22);
             car.transform.rotation = Quaternion.Euler(0, -80, 0);
         }
-        if (levels_button.level34 == isReady)
+        if (levels_button.level34)
         {
             Instantiate(lvl34, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(18, 68.5f, 228);
             car.transform.rotation = Quaternion.Euler(0, 180, 0);
         }
-        if (levels_button.level35 == isReady)
+        if (levels_button.level35)
         {
             Instantiate(lvl35, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(18, 68.5f, 228);
             car.transform.rotation = Quaternion.Euler(0, 180, 0);
         }
-        if (levels_button.level36 == isReady)
+        if (levels_button.level36)
         {
             Instantiate(lvl36, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(18, 68.5f, 228);
             car.transform.rotation = Quaternion.Euler(0, 180, 0);
         }
-        if (levels_button.level37 == isReady)
+        if (levels_button.level37)
         {
             Instantiate(lvl37, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(322, 78, 46);
             car.transform.rotation = Quaternion.Euler(0, -90f, 0);
         }
-        if (levels_button.level38 == isReady)
+        if (levels_button.level38)
         {
             Instantiate(lvl38, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(322, 78, 46);
             car.transform.rotation = Quaternion.Euler(0, -90f, 0);
         }
-        if (levels_button.level39 == isReady)
+        if (levels_button.level39)
         {
             Instantiate(lvl39, new Vector3(0, 0, 0), Quaternion.identity);
             car.transform.position = new Vector3(322, 78, 46);
             car.transform.rotation = Quaternion.Euler(0, -90, 0);
         }
-        if (levels_button.level40 == isReady)
+        if (levels_button.level40)
         {
             Instantiate(lvl40, new Vector3(0, 0, 0), Quaternion.identity);
             // If no flag is set, for example when the scene is opened directly, no layout spawns

@@ -161,99 +161,98 @@ public class levels_button : MonoBehaviour
 	{
 		// The name is matched as exact text. "01", or a name with spaces, matches no branch, in
 		// which case no flag is set and the city loads with no layout.
-		levelName = ((Object)gameObject).name;
-		string s = levelName;
-		if (s == "1") {
+		levelName = gameObject.name;
+		if (levelName == "1") {
 			level1 = true;
 			// Only levels 1 to 10 log the press. This has no effect on behaviour.
 			Debug.Log ("1 e bastın");
-		} else if (s == "2") {
+		} else if (levelName == "2") {
 			level2 = true;
 			Debug.Log ("2 ye bastın");
-		} else if (s == "3") {
+		} else if (levelName == "3") {
 			level3 = true;
 			Debug.Log ("3 ye bastın");
-		} else if (s == "4") {
+		} else if (levelName == "4") {
 			level4 = true;
 			Debug.Log ("4 ye bastın");
-		} else if (s == "5") {
+		} else if (levelName == "5") {
 			level5 = true;
 			Debug.Log ("5 ye bastın");
-		} else if (s == "6") {
+		} else if (levelName == "6") {
 			level6 = true;
 			Debug.Log ("6 ye bastın");
-		} else if (s == "7") {
+		} else if (levelName == "7") {
 			level7 = true;
 			Debug.Log ("7 ye bastın");
-		} else if (s == "8") {
+		} else if (levelName == "8") {
 			level8 = true;
 			Debug.Log ("8 ye bastın");
-		} else if (s == "9") {
+		} else if (levelName == "9") {
 			level9 = true;
 			Debug.Log ("9 ye bastın");
-		} else if (s == "10") {
+		} else if (levelName == "10") {
 			level10 = true;
 			Debug.Log ("10 ye bastın");
 
-        } else if (s == "11") {
+        } else if (levelName == "11") {
             level11 = true;
-        } else if (s == "12") {
+        } else if (levelName == "12") {
             level12 = true;
-        } else if (s == "13") {
+        } else if (levelName == "13") {
             level13 = true;
-        } else if (s == "14") {
+        } else if (levelName == "14") {
             level14 = true;
-        } else if (s == "15") {
+        } else if (levelName == "15") {
             level15 = true;
-        } else if (s == "16") {
+        } else if (levelName == "16") {
             level16 = true;
-        } else if (s == "17") {
+        } else if (levelName == "17") {
             level17 = true;
-        } else if (s == "18") {
+        } else if (levelName == "18") {
             level18 = true;
-        } else if (s == "19") {
+        } else if (levelName == "19") {
             level19 = true;
-        } else if (s == "20") {
+        } else if (levelName == "20") {
             level20 = true;
-        } else if (s == "21") {
+        } else if (levelName == "21") {
             level21 = true;
-        } else if (s == "22") {
+        } else if (levelName == "22") {
             level22 = true;
-        } else if (s == "23") {
+        } else if (levelName == "23") {
             level23 = true;
-        } else if (s == "24") {
+        } else if (levelName == "24") {
             level24 = true;
-        } else if (s == "25") {
+        } else if (levelName == "25") {
             level25 = true;
-        } else if (s == "26") {
+        } else if (levelName == "26") {
             level26 = true;
-        } else if (s == "27") {
+        } else if (levelName == "27") {
             level27 = true;
-        } else if (s == "28") {
+        } else if (levelName == "28") {
             level28 = true;
-        } else if (s == "29") {
+        } else if (levelName == "29") {
             level29 = true;
-        } else if (s == "30") {
+        } else if (levelName == "30") {
             level30 = true;
-        } else if (s == "31") {
+        } else if (levelName == "31") {
             level31 = true;
-        } else if (s == "32") {
+        } else if (levelName == "32") {
             level32 = true;
-        } else if (s == "33") {
+        } else if (levelName == "33") {
             level33 = true;
-        } else if (s == "34") {
+        } else if (levelName == "34") {
             level34 = true;
-        } else if (s == "35") {
+        } else if (levelName == "35") {
             level35 = true;
-        } else if (s == "36") {
+        } else if (levelName == "36") {
             level36 = true;
-        } else if (s == "37") {
+        } else if (levelName == "37") {
             level37 = true;
-        } else if (s == "38") {
+        } else if (levelName == "38") {
             level38 = true;
-        } else if (s == "39") {
+        } else if (levelName == "39") {
             level39 = true;
-        } else if (s == "40") {
+        } else if (levelName == "40") {
             level40 = true;
         }
 

@@ -16,7 +16,7 @@ public class lock_levels : MonoBehaviour
     {
         // The parent's name must be a plain integer. int.Parse throws on any other name, and Start
         // then stops before reaching the check.
-        levelName = ((Object)transform.parent).name;
+        levelName = transform.parent.name;
         i = int.Parse(levelName);
         // The lock depends on the previous level. Level 5 checks "levelStar_4", and level 1 checks
         // "levelStar_0".

@@ -15,7 +15,7 @@ public class plakaTik : MonoBehaviour
     public GUIStyle cross;
 
     public String stringToEdit = "Değiştir";
-    bool plaka1 = new bool();
+    bool plaka1;
     public Collider plakaCol;
     public Collider renkCol;
     public Collider spoylerCol;
@@ -37,10 +37,10 @@ public class plakaTik : MonoBehaviour
     public GameObject egzoz1;
     public GameObject egzoz2;
     public GameObject egzoz3;
-    int sayi = new int();
-    int sayiSpoyler = new int();
-    int jantSayi = new int();
-    int egzozSayi = new int();
+    int sayi;
+    int sayiSpoyler;
+    int jantSayi;
+    int egzozSayi;
 
     public TextMesh plaka_menu;
 

@@ -25,18 +25,18 @@ public class play_ui : MonoBehaviour {
     public virtual void OnGUI(  ) {
         // All four buttons share this x; Screen.height cancels out of the y terms, so vertical
         // spacing depends only on width plus height/6.
-        if (GUI.Button(new Rect(((((Screen.width - (Screen.width / 1.333f)) + (Screen.width / 20)) + (Screen.width / 128)) + (Screen.width / 3) + (Screen.width / 16)), ((Screen.height - (Screen.height - (Screen.width / 8) - (Screen.width / 32))) + (Screen.height / 6) - (Screen.width / 7) - (Screen.width / 12) + (Screen.width / 24)), (Screen.width / 4), (float)(Screen.width / 12)), "Play", stil)) {
+        if (GUI.Button(new Rect(((((Screen.width - (Screen.width / 1.333f)) + (Screen.width / 20)) + (Screen.width / 128)) + (Screen.width / 3) + (Screen.width / 16)), ((Screen.height - (Screen.height - (Screen.width / 8) - (Screen.width / 32))) + (Screen.height / 6) - (Screen.width / 7) - (Screen.width / 12) + (Screen.width / 24)), (Screen.width / 4), (Screen.width / 12)), "Play", stil)) {
             Application.LoadLevel("level_select");
         }
-        if (GUI.Button(new Rect(((((Screen.width - (Screen.width / 1.333f)) + (Screen.width / 20)) + (Screen.width / 128)) + (Screen.width / 3) + (Screen.width / 16)), ((Screen.height - (Screen.height - (Screen.width / 8) - (Screen.width / 32))) + (Screen.height / 6) - (Screen.width / 12) + (Screen.width / 64)), (Screen.width / 4), (float)(Screen.width / 12)), "Plaka", stil)) {
+        if (GUI.Button(new Rect(((((Screen.width - (Screen.width / 1.333f)) + (Screen.width / 20)) + (Screen.width / 128)) + (Screen.width / 3) + (Screen.width / 16)), ((Screen.height - (Screen.height - (Screen.width / 8) - (Screen.width / 32))) + (Screen.height / 6) - (Screen.width / 12) + (Screen.width / 64)), (Screen.width / 4), (Screen.width / 12)), "Plaka", stil)) {
             plakaDeger = true;
         }
-        if (GUI.Button(new Rect(((((Screen.width - (Screen.width / 1.333f)) + (Screen.width / 20)) + (Screen.width / 128)) + (Screen.width / 3) + (Screen.width / 16)), ((Screen.height - (Screen.height - (Screen.width / 8) - (Screen.width / 32))) + (Screen.height / 6) + (Screen.width / 7) - (Screen.width / 12) - (Screen.width / 64)), (Screen.width / 4), (float)(Screen.width / 12)), "Rate", stil)) {
+        if (GUI.Button(new Rect(((((Screen.width - (Screen.width / 1.333f)) + (Screen.width / 20)) + (Screen.width / 128)) + (Screen.width / 3) + (Screen.width / 16)), ((Screen.height - (Screen.height - (Screen.width / 8) - (Screen.width / 32))) + (Screen.height / 6) + (Screen.width / 7) - (Screen.width / 12) - (Screen.width / 64)), (Screen.width / 4), (Screen.width / 12)), "Rate", stil)) {
             // Opens the store page through the market scheme, which needs a store app on the
             // device to handle it.
             Application.OpenURL(url);
         }
-        if (GUI.Button(new Rect(((((Screen.width - (Screen.width / 1.333f)) + (Screen.width / 20)) + (Screen.width / 128)) + (Screen.width / 3) + (Screen.width / 16)), ((Screen.height - (Screen.height - (Screen.width / 8) - (Screen.width / 32))) + (Screen.height / 6) + (Screen.width / 7) + (Screen.width / 7) - (Screen.width / 12) - (Screen.width / 24)), (Screen.width / 4), (float)(Screen.width / 12)), "Quit", stil)) {
+        if (GUI.Button(new Rect(((((Screen.width - (Screen.width / 1.333f)) + (Screen.width / 20)) + (Screen.width / 128)) + (Screen.width / 3) + (Screen.width / 16)), ((Screen.height - (Screen.height - (Screen.width / 8) - (Screen.width / 32))) + (Screen.height / 6) + (Screen.width / 7) + (Screen.width / 7) - (Screen.width / 12) - (Screen.width / 24)), (Screen.width / 4), (Screen.width / 12)), "Quit", stil)) {
             Application.Quit();
         }
     }

@@ -30,205 +30,204 @@ public class timer : MonoBehaviour
 
         // As in level_secimi, these are independent ifs. With several flags set, the
         // highest-numbered level's time wins.
-        bool isReady = true;
         //------TIME------
-        if (levels_button.level1 == isReady)
+        if (levels_button.level1)
         {
             // Per-level time limits in seconds. They range from 30 for level 1 to 70.
             ac = 30;
             zamanDevam = true;
         }
-        if (levels_button.level2 == isReady)
+        if (levels_button.level2)
         {
             ac = 40;
             zamanDevam = true;
         }
-        if (levels_button.level3 == isReady)
+        if (levels_button.level3)
         {
             ac = 40;
             zamanDevam = true;
         }
-        if (levels_button.level4 == isReady)
+        if (levels_button.level4)
         {
             ac = 40;
             zamanDevam = true;
         }
-        if (levels_button.level5 == isReady)
+        if (levels_button.level5)
         {
             ac = 50;
             zamanDevam = true;
         }
-        if (levels_button.level6 == isReady)
+        if (levels_button.level6)
         {
             ac = 50;
             zamanDevam = true;
         }
-        if (levels_button.level7 == isReady)
+        if (levels_button.level7)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level8 == isReady)
+        if (levels_button.level8)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level9 == isReady)
+        if (levels_button.level9)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level10 == isReady)
+        if (levels_button.level10)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level11 == isReady)
+        if (levels_button.level11)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level12 == isReady)
+        if (levels_button.level12)
         {
             ac = 50;
             zamanDevam = true;
         }
-        if (levels_button.level13 == isReady)
+        if (levels_button.level13)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level14 == isReady)
+        if (levels_button.level14)
         {
             ac = 50;
             zamanDevam = true;
         }
-        if (levels_button.level15 == isReady)
+        if (levels_button.level15)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level16 == isReady)
+        if (levels_button.level16)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level17 == isReady)
+        if (levels_button.level17)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level18 == isReady)
+        if (levels_button.level18)
         {
             ac = 50;
             zamanDevam = true;
         }
-        if (levels_button.level19 == isReady)
+        if (levels_button.level19)
         {
             ac = 50;
             zamanDevam = true;
         }
-        if (levels_button.level20 == isReady)
+        if (levels_button.level20)
         {
             ac = 50;
             zamanDevam = true;
         }
-        if (levels_button.level21 == isReady)
+        if (levels_button.level21)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level22 == isReady)
+        if (levels_button.level22)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level23 == isReady)
+        if (levels_button.level23)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level24 == isReady)
+        if (levels_button.level24)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level25 == isReady)
+        if (levels_button.level25)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level26 == isReady)
+        if (levels_button.level26)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level27 == isReady)
+        if (levels_button.level27)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level28 == isReady)
+        if (levels_button.level28)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level29 == isReady)
+        if (levels_button.level29)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level30 == isReady)
+        if (levels_button.level30)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level31 == isReady)
+        if (levels_button.level31)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level32 == isReady)
+        if (levels_button.level32)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level33 == isReady)
+        if (levels_button.level33)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level34 == isReady)
+        if (levels_button.level34)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level35 == isReady)
+        if (levels_button.level35)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level36 == isReady)
+        if (levels_button.level36)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level37 == isReady)
+        if (levels_button.level37)
         {
             ac = 60;
             zamanDevam = true;
         }
-        if (levels_button.level38 == isReady)
+        if (levels_button.level38)
         {
             ac = 55;
             zamanDevam = true;
         }
-        if (levels_button.level39 == isReady)
+        if (levels_button.level39)
         {
             ac = 70;
             zamanDevam = true;
         }
-        if (levels_button.level40 == isReady)
+        if (levels_button.level40)
         {
             ac = 70;
             zamanDevam = true;
@@ -257,6 +256,6 @@ public class timer : MonoBehaviour
         }
 
         // F0 rounds to whole seconds. 29.6 displays as "30", and -0.01 displays as "-0".
-        button_text.text = string.Empty + ac.ToString("F0");
+        button_text.text = ac.ToString("F0");
     }
 }
