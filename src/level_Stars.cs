@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shows a level button's saved stars. The parent object's name must be the level number.
@@ -25,11 +24,11 @@ public class level_Stars : MonoBehaviour
 		// A parent name that is not an integer throws a FormatException here.
 		i = int.Parse(levelName);
 		// For example, a parent named "12" gives the key "levelStar_12".
-		lvl = RuntimeServices.op_Addition("levelStar_", i);
-		int @int = PlayerPrefs.GetInt(lvl, 0);
+		lvl = "levelStar_" + i;
+		int stars = PlayerPrefs.GetInt(lvl, 0);
 		// Unplayed levels read 0, so starTex needs four sprites: index 0 for no stars and 1 to 3
 		// for scores.
-		theImage.sprite = starTex[@int];
+		theImage.sprite = starTex[stars];
 	}
 
 	public virtual void Main()
