@@ -55,9 +55,9 @@ public class garaj_script : MonoBehaviour
 		{
 			if (PlayerPrefs.GetInt("spoiler") == 2)
 			{
-				for (int j = 0; j < Spoylerler.Length; j++)
+				for (int i = 0; i < Spoylerler.Length; i++)
 				{
-					Spoylerler[j].SetActive(false);
+					Spoylerler[i].SetActive(false);
 				}
 				Spoylerler[1].SetActive(true);
 			}
@@ -65,17 +65,17 @@ public class garaj_script : MonoBehaviour
 			{
 				if (PlayerPrefs.GetInt("spoiler") == 1)
 				{
-					for (int k = 0; k < Spoylerler.Length; k++)
+					for (int i = 0; i < Spoylerler.Length; i++)
 					{
-						Spoylerler[k].SetActive(false);
+						Spoylerler[i].SetActive(false);
 					}
 					Spoylerler[0].SetActive(true);
 				}
 				else
 				{
-					for (int l = 0; l < Spoylerler.Length; l++)
+					for (int i = 0; i < Spoylerler.Length; i++)
 					{
-						Spoylerler[l].SetActive(false);
+						Spoylerler[i].SetActive(false);
 					}
 				}
 			}
@@ -84,9 +84,9 @@ public class garaj_script : MonoBehaviour
 		// including a missing key, shows Jantlar[0].
 		if (PlayerPrefs.GetInt("jant") == 3)
 		{
-			for (int m = 0; m < Jantlar.Length; m++)
+			for (int i = 0; i < Jantlar.Length; i++)
 			{
-				Jantlar[m].SetActive(false);
+				Jantlar[i].SetActive(false);
 			}
 			Jantlar[2].SetActive(true);
 		}
@@ -94,17 +94,17 @@ public class garaj_script : MonoBehaviour
 		{
 			if (PlayerPrefs.GetInt("jant") == 2)
 			{
-				for (int n = 0; n < Jantlar.Length; n++)
+				for (int i = 0; i < Jantlar.Length; i++)
 				{
-					Jantlar[n].SetActive(false);
+					Jantlar[i].SetActive(false);
 				}
 				Jantlar[1].SetActive(true);
 			}
 			else
 			{
-				for (int num = 0; num < Jantlar.Length; num++)
+				for (int i = 0; i < Jantlar.Length; i++)
 				{
-					Jantlar[num].SetActive(false);
+					Jantlar[i].SetActive(false);
 				}
 				Jantlar[0].SetActive(true);
 			}
@@ -113,9 +113,9 @@ public class garaj_script : MonoBehaviour
 		// hides them all.
 		if (PlayerPrefs.GetInt("egzoz") == 3)
 		{
-			for (int num2 = 0; num2 < Egzozlar.Length; num2++)
+			for (int i = 0; i < Egzozlar.Length; i++)
 			{
-				Egzozlar[num2].SetActive(false);
+				Egzozlar[i].SetActive(false);
 			}
 			Egzozlar[2].SetActive(true);
 		}
@@ -123,9 +123,9 @@ public class garaj_script : MonoBehaviour
 		{
 			if (PlayerPrefs.GetInt("egzoz") == 2)
 			{
-				for (int num3 = 0; num3 < Egzozlar.Length; num3++)
+				for (int i = 0; i < Egzozlar.Length; i++)
 				{
-					Egzozlar[num3].SetActive(false);
+					Egzozlar[i].SetActive(false);
 				}
 				Egzozlar[1].SetActive(true);
 			}
@@ -133,17 +133,17 @@ public class garaj_script : MonoBehaviour
 			{
 				if (PlayerPrefs.GetInt("egzoz") == 1)
 				{
-					for (int num4 = 0; num4 < Egzozlar.Length; num4++)
+					for (int i = 0; i < Egzozlar.Length; i++)
 					{
-						Egzozlar[num4].SetActive(false);
+						Egzozlar[i].SetActive(false);
 					}
 					Egzozlar[0].SetActive(true);
 				}
 				else
 				{
-					for (int num5 = 0; num5 < Egzozlar.Length; num5++)
+					for (int i = 0; i < Egzozlar.Length; i++)
 					{
-						Egzozlar[num5].SetActive(false);
+						Egzozlar[i].SetActive(false);
 					}
 				}
 			}

@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Eases this object toward ObjectB and turns it until its yaw reaches -30, but only while
-/// touch_camera.asd is set.
+/// touch_camera.touched is set.
 /// </summary>
 public class izleme_obje: MonoBehaviour {
 	
@@ -19,7 +19,7 @@ public class izleme_obje: MonoBehaviour {
 
 	public virtual void  Update ()
 	{
-		if (touch_camera.asd) {
+		if (touch_camera.touched) {
 			// At the default speed increment grows by 0.004 per frame; Lerp clamps t at 1, after
 			// which the object sits on ObjectB.
 			if (!(increment > 1)) {

@@ -27,7 +27,7 @@ public class levelFinished_new : MonoBehaviour
 
 	public GameObject controlCanvas;
 
-	private bool @bool;
+	private bool starsSaved;
 
 	public virtual void Awake()
 	{
@@ -36,7 +36,7 @@ public class levelFinished_new : MonoBehaviour
 	public virtual void Start()
 	{
 		// Throttle, brake and handbrake start at zero.
-		@bool = false;
+		starsSaved = false;
 		CarMain.gaz = 0;
 		CarMain.fren = 0;
 		CarMain.elFreni = 0;
@@ -67,9 +67,9 @@ public class levelFinished_new : MonoBehaviour
 			CarMain.fren = 0;
 			controlCanvas.SetActive(false);
 			// Flags are checked from level 1 up to 40, and only the first true one gets a score.
-			// @bool limits that to one write per component instance. If no flag is true, nothing
+			// starsSaved limits that to one write per component instance. If no flag is true, nothing
 			// is saved and the check repeats every frame.
-			if (levels_button.level1 && !@bool)
+			if (levels_button.level1 && !starsSaved)
 			{
 				// These are the same thresholds as levelFinished_anim: timerStatic of 6 or less
 				// gives 1 star, up to 20 gives 2, otherwise 3. Each write replaces any earlier
@@ -90,13 +90,13 @@ public class levelFinished_new : MonoBehaviour
 					PlayerPrefs.SetInt("levelStar_1", 3);
 				}
 				// This is set after the write, so later frames skip every level branch.
-				@bool = true;
+				starsSaved = true;
 			}
 			else
 			{
 				// Level 2 is stored as levelStar_2, which level_Stars reads for a button whose
 				// parent is named 2.
-				if (levels_button.level2 && !@bool)
+				if (levels_button.level2 && !starsSaved)
 				{
 					if (timer.timerStatic <= 20)
 					{
@@ -113,12 +113,12 @@ public class levelFinished_new : MonoBehaviour
 					{
 						PlayerPrefs.SetInt("levelStar_2", 3);
 					}
-					@bool = true;
+					starsSaved = true;
 				}
 				else
 				{
 					// Level 3 is stored as levelStar_3.
-					if (levels_button.level3 && !@bool)
+					if (levels_button.level3 && !starsSaved)
 					{
 						// Levels 3, 4 and 5 also clear EndGameState. From the next frame the outer
 						// check fails, so the panel, timer flag and input reset run only once.
@@ -138,12 +138,12 @@ public class levelFinished_new : MonoBehaviour
 						{
 							PlayerPrefs.SetInt("levelStar_3", 3);
 						}
-						@bool = true;
+						starsSaved = true;
 					}
 					else
 					{
 						// Level 4 is stored as levelStar_4.
-						if (levels_button.level4 && !@bool)
+						if (levels_button.level4 && !starsSaved)
 						{
 							// As for level 3, clearing the flag stops the finish branch after this
 							// frame.
@@ -163,12 +163,12 @@ public class levelFinished_new : MonoBehaviour
 							{
 								PlayerPrefs.SetInt("levelStar_4", 3);
 							}
-							@bool = true;
+							starsSaved = true;
 						}
 						else
 						{
 							// Level 5 is stored as levelStar_5.
-							if (levels_button.level5 && !@bool)
+							if (levels_button.level5 && !starsSaved)
 							{
 								// As for levels 3 and 4, clearing the flag stops the finish branch
 								// after this frame.
@@ -188,13 +188,13 @@ public class levelFinished_new : MonoBehaviour
 								{
 									PlayerPrefs.SetInt("levelStar_5", 3);
 								}
-								@bool = true;
+								starsSaved = true;
 							}
 							else
 							{
 								// Level 6 is stored as levelStar_6. From here on EndGameState is
-								// not cleared, so only @bool stops repeat writes.
-								if (levels_button.level6 && !@bool)
+								// not cleared, so only starsSaved stops repeat writes.
+								if (levels_button.level6 && !starsSaved)
 								{
 									if (timer.timerStatic <= 20)
 									{
@@ -211,12 +211,12 @@ public class levelFinished_new : MonoBehaviour
 									{
 										PlayerPrefs.SetInt("levelStar_6", 3);
 									}
-									@bool = true;
+									starsSaved = true;
 								}
 								else
 								{
 									// Level 7 is stored as levelStar_7.
-									if (levels_button.level7 && !@bool)
+									if (levels_button.level7 && !starsSaved)
 									{
 										if (timer.timerStatic <= 20)
 										{
@@ -233,12 +233,12 @@ public class levelFinished_new : MonoBehaviour
 										{
 											PlayerPrefs.SetInt("levelStar_7", 3);
 										}
-										@bool = true;
+										starsSaved = true;
 									}
 									else
 									{
 										// Level 8 is stored as levelStar_8.
-										if (levels_button.level8 && !@bool)
+										if (levels_button.level8 && !starsSaved)
 										{
 											if (timer.timerStatic <= 20)
 											{
@@ -255,12 +255,12 @@ public class levelFinished_new : MonoBehaviour
 											{
 												PlayerPrefs.SetInt("levelStar_8", 3);
 											}
-											@bool = true;
+											starsSaved = true;
 										}
 										else
 										{
 											// Level 9 is stored as levelStar_9.
-											if (levels_button.level9 && !@bool)
+											if (levels_button.level9 && !starsSaved)
 											{
 												if (timer.timerStatic <= 20)
 												{
@@ -277,13 +277,13 @@ public class levelFinished_new : MonoBehaviour
 												{
 													PlayerPrefs.SetInt("levelStar_9", 3);
 												}
-												@bool = true;
+												starsSaved = true;
 											}
 											else
 											{
 												// Level 10 is stored as levelStar_10, matching a
 												// button parent named 10.
-												if (levels_button.level10 && !@bool)
+												if (levels_button.level10 && !starsSaved)
 												{
 													if (timer.timerStatic <= 20)
 													{
@@ -300,12 +300,12 @@ public class levelFinished_new : MonoBehaviour
 													{
 														PlayerPrefs.SetInt("levelStar_10", 3);
 													}
-													@bool = true;
+													starsSaved = true;
 												}
 												else
 												{
 													// Level 11 is stored as levelStar_11.
-													if (levels_button.level11 && !@bool)
+													if (levels_button.level11 && !starsSaved)
 													{
 														if (timer.timerStatic <= 20)
 														{
@@ -322,12 +322,12 @@ public class levelFinished_new : MonoBehaviour
 														{
 															PlayerPrefs.SetInt("levelStar_11", 3);
 														}
-														@bool = true;
+														starsSaved = true;
 													}
 													else
 													{
 														// Level 12 is stored as levelStar_12.
-														if (levels_button.level12 && !@bool)
+														if (levels_button.level12 && !starsSaved)
 														{
 															if (timer.timerStatic <= 20)
 															{
@@ -344,12 +344,12 @@ public class levelFinished_new : MonoBehaviour
 															{
 																PlayerPrefs.SetInt("levelStar_12", 3);
 															}
-															@bool = true;
+															starsSaved = true;
 														}
 														else
 														{
 															// Level 13 is stored as levelStar_13.
-															if (levels_button.level13 && !@bool)
+															if (levels_button.level13 && !starsSaved)
 															{
 																if (timer.timerStatic <= 20)
 																{
@@ -366,12 +366,12 @@ public class levelFinished_new : MonoBehaviour
 																{
 																	PlayerPrefs.SetInt("levelStar_13", 3);
 																}
-																@bool = true;
+																starsSaved = true;
 															}
 															else
 															{
 																// Level 14 is stored as levelStar_14.
-																if (levels_button.level14 && !@bool)
+																if (levels_button.level14 && !starsSaved)
 																{
 																	if (timer.timerStatic <= 20)
 																	{
@@ -388,12 +388,12 @@ public class levelFinished_new : MonoBehaviour
 																	{
 																		PlayerPrefs.SetInt("levelStar_14", 3);
 																	}
-																	@bool = true;
+																	starsSaved = true;
 																}
 																else
 																{
 																	// Level 15 is stored as levelStar_15.
-																	if (levels_button.level15 && !@bool)
+																	if (levels_button.level15 && !starsSaved)
 																	{
 																		if (timer.timerStatic <= 20)
 																		{
@@ -410,12 +410,12 @@ public class levelFinished_new : MonoBehaviour
 																		{
 																			PlayerPrefs.SetInt("levelStar_15", 3);
 																		}
-																		@bool = true;
+																		starsSaved = true;
 																	}
 																	else
 																	{
 																		// Level 16 is stored as levelStar_16.
-																		if (levels_button.level16 && !@bool)
+																		if (levels_button.level16 && !starsSaved)
 																		{
 																			if (timer.timerStatic <= 20)
 																			{
@@ -432,12 +432,12 @@ public class levelFinished_new : MonoBehaviour
 																			{
 																				PlayerPrefs.SetInt("levelStar_16", 3);
 																			}
-																			@bool = true;
+																			starsSaved = true;
 																		}
 																		else
 																		{
 																			// Level 17 is stored as levelStar_17.
-																			if (levels_button.level17 && !@bool)
+																			if (levels_button.level17 && !starsSaved)
 																			{
 																				if (timer.timerStatic <= 20)
 																				{
@@ -454,12 +454,12 @@ public class levelFinished_new : MonoBehaviour
 																				{
 																					PlayerPrefs.SetInt("levelStar_17", 3);
 																				}
-																				@bool = true;
+																				starsSaved = true;
 																			}
 																			else
 																			{
 																				// Level 18 is stored as levelStar_18.
-																				if (levels_button.level18 && !@bool)
+																				if (levels_button.level18 && !starsSaved)
 																				{
 																					if (timer.timerStatic <= 20)
 																					{
@@ -476,12 +476,12 @@ public class levelFinished_new : MonoBehaviour
 																					{
 																						PlayerPrefs.SetInt("levelStar_18", 3);
 																					}
-																					@bool = true;
+																					starsSaved = true;
 																				}
 																				else
 																				{
 																					// Level 19 is stored as levelStar_19.
-																					if (levels_button.level19 && !@bool)
+																					if (levels_button.level19 && !starsSaved)
 																					{
 																						if (timer.timerStatic <= 20)
 																						{
@@ -498,12 +498,12 @@ public class levelFinished_new : MonoBehaviour
 																						{
 																							PlayerPrefs.SetInt("levelStar_19", 3);
 																						}
-																						@bool = true;
+																						starsSaved = true;
 																					}
 																					else
 																					{
 																						// Level 20 is stored as levelStar_20.
-																						if (levels_button.level20 && !@bool)
+																						if (levels_button.level20 && !starsSaved)
 																						{
 																							if (timer.timerStatic <= 20)
 																							{
@@ -520,12 +520,12 @@ public class levelFinished_new : MonoBehaviour
 																							{
 																								PlayerPrefs.SetInt("levelStar_20", 3);
 																							}
-																							@bool = true;
+																							starsSaved = true;
 																						}
 																						else
 																						{
 																							// Level 21 is stored as levelStar_21.
-																							if (levels_button.level21 && !@bool)
+																							if (levels_button.level21 && !starsSaved)
 																							{
 																								if (timer.timerStatic <= 20)
 																								{
@@ -542,12 +542,12 @@ public class levelFinished_new : MonoBehaviour
 																								{
 																									PlayerPrefs.SetInt("levelStar_21", 3);
 																								}
-																								@bool = true;
+																								starsSaved = true;
 																							}
 																							else
 																							{
 																								// Level 22 is stored as levelStar_22.
-																								if (levels_button.level22 && !@bool)
+																								if (levels_button.level22 && !starsSaved)
 																								{
 																									if (timer.timerStatic <= 20)
 																									{
@@ -564,12 +564,12 @@ public class levelFinished_new : MonoBehaviour
 																									{
 																										PlayerPrefs.SetInt("levelStar_22", 3);
 																									}
-																									@bool = true;
+																									starsSaved = true;
 																								}
 																								else
 																								{
 																									// Level 23 is stored as levelStar_23.
-																									if (levels_button.level23 && !@bool)
+																									if (levels_button.level23 && !starsSaved)
 																									{
 																										if (timer.timerStatic <= 20)
 																										{
@@ -586,12 +586,12 @@ public class levelFinished_new : MonoBehaviour
 																										{
 																											PlayerPrefs.SetInt("levelStar_23", 3);
 																										}
-																										@bool = true;
+																										starsSaved = true;
 																									}
 																									else
 																									{
 																										// Level 24 is stored as levelStar_24.
-																										if (levels_button.level24 && !@bool)
+																										if (levels_button.level24 && !starsSaved)
 																										{
 																											if (timer.timerStatic <= 20)
 																											{
@@ -608,12 +608,12 @@ public class levelFinished_new : MonoBehaviour
 																											{
 																												PlayerPrefs.SetInt("levelStar_24", 3);
 																											}
-																											@bool = true;
+																											starsSaved = true;
 																										}
 																										else
 																										{
 																											// Level 25 is stored as levelStar_25.
-																											if (levels_button.level25 && !@bool)
+																											if (levels_button.level25 && !starsSaved)
 																											{
 																												if (timer.timerStatic <= 20)
 																												{
@@ -630,12 +630,12 @@ public class levelFinished_new : MonoBehaviour
 																												{
 																													PlayerPrefs.SetInt("levelStar_25", 3);
 																												}
-																												@bool = true;
+																												starsSaved = true;
 																											}
 																											else
 																											{
 																												// Level 26 is stored as levelStar_26.
-																												if (levels_button.level26 && !@bool)
+																												if (levels_button.level26 && !starsSaved)
 																												{
 																													if (timer.timerStatic <= 20)
 																													{
@@ -652,12 +652,12 @@ public class levelFinished_new : MonoBehaviour
 																													{
 																														PlayerPrefs.SetInt("levelStar_26", 3);
 																													}
-																													@bool = true;
+																													starsSaved = true;
 																												}
 																												else
 																												{
 																													// Level 27 is stored as levelStar_27.
-																													if (levels_button.level27 && !@bool)
+																													if (levels_button.level27 && !starsSaved)
 																													{
 																														if (timer.timerStatic <= 20)
 																														{
@@ -674,12 +674,12 @@ public class levelFinished_new : MonoBehaviour
 																														{
 																															PlayerPrefs.SetInt("levelStar_27", 3);
 																														}
-																														@bool = true;
+																														starsSaved = true;
 																													}
 																													else
 																													{
 																														// Level 28 is stored as levelStar_28.
-																														if (levels_button.level28 && !@bool)
+																														if (levels_button.level28 && !starsSaved)
 																														{
 																															if (timer.timerStatic <= 20)
 																															{
@@ -696,12 +696,12 @@ public class levelFinished_new : MonoBehaviour
 																															{
 																																PlayerPrefs.SetInt("levelStar_28", 3);
 																															}
-																															@bool = true;
+																															starsSaved = true;
 																														}
 																														else
 																														{
 																															// Level 29 is stored as levelStar_29.
-																															if (levels_button.level29 && !@bool)
+																															if (levels_button.level29 && !starsSaved)
 																															{
 																																if (timer.timerStatic <= 20)
 																																{
@@ -718,12 +718,12 @@ public class levelFinished_new : MonoBehaviour
 																																{
 																																	PlayerPrefs.SetInt("levelStar_29", 3);
 																																}
-																																@bool = true;
+																																starsSaved = true;
 																															}
 																															else
 																															{
 																																// Level 30 is stored as levelStar_30.
-																																if (levels_button.level30 && !@bool)
+																																if (levels_button.level30 && !starsSaved)
 																																{
 																																	if (timer.timerStatic <= 20)
 																																	{
@@ -740,12 +740,12 @@ public class levelFinished_new : MonoBehaviour
 																																	{
 																																		PlayerPrefs.SetInt("levelStar_30", 3);
 																																	}
-																																	@bool = true;
+																																	starsSaved = true;
 																																}
 																																else
 																																{
 																																	// Level 31 is stored as levelStar_31.
-																																	if (levels_button.level31 && !@bool)
+																																	if (levels_button.level31 && !starsSaved)
 																																	{
 																																		if (timer.timerStatic <= 20)
 																																		{
@@ -762,12 +762,12 @@ public class levelFinished_new : MonoBehaviour
 																																		{
 																																			PlayerPrefs.SetInt("levelStar_31", 3);
 																																		}
-																																		@bool = true;
+																																		starsSaved = true;
 																																	}
 																																	else
 																																	{
 																																		// Level 32 is stored as levelStar_32.
-																																		if (levels_button.level32 && !@bool)
+																																		if (levels_button.level32 && !starsSaved)
 																																		{
 																																			if (timer.timerStatic <= 20)
 																																			{
@@ -784,12 +784,12 @@ public class levelFinished_new : MonoBehaviour
 																																			{
 																																				PlayerPrefs.SetInt("levelStar_32", 3);
 																																			}
-																																			@bool = true;
+																																			starsSaved = true;
 																																		}
 																																		else
 																																		{
 																																			// Level 33 is stored as levelStar_33.
-																																			if (levels_button.level33 && !@bool)
+																																			if (levels_button.level33 && !starsSaved)
 																																			{
 																																				if (timer.timerStatic <= 20)
 																																				{
@@ -806,12 +806,12 @@ public class levelFinished_new : MonoBehaviour
 																																				{
 																																					PlayerPrefs.SetInt("levelStar_33", 3);
 																																				}
-																																				@bool = true;
+																																				starsSaved = true;
 																																			}
 																																			else
 																																			{
 																																				// Level 34 is stored as levelStar_34.
-																																				if (levels_button.level34 && !@bool)
+																																				if (levels_button.level34 && !starsSaved)
 																																				{
 																																					if (timer.timerStatic <= 20)
 																																					{
@@ -828,12 +828,12 @@ public class levelFinished_new : MonoBehaviour
 																																					{
 																																						PlayerPrefs.SetInt("levelStar_34", 3);
 																																					}
-																																					@bool = true;
+																																					starsSaved = true;
 																																				}
 																																				else
 																																				{
 																																					// Level 35 is stored as levelStar_35.
-																																					if (levels_button.level35 && !@bool)
+																																					if (levels_button.level35 && !starsSaved)
 																																					{
 																																						if (timer.timerStatic <= 20)
 																																						{
@@ -850,12 +850,12 @@ public class levelFinished_new : MonoBehaviour
 																																						{
 																																							PlayerPrefs.SetInt("levelStar_35", 3);
 																																						}
-																																						@bool = true;
+																																						starsSaved = true;
 																																					}
 																																					else
 																																					{
 																																						// Level 36 is stored as levelStar_36.
-																																						if (levels_button.level36 && !@bool)
+																																						if (levels_button.level36 && !starsSaved)
 																																						{
 																																							if (timer.timerStatic <= 20)
 																																							{
@@ -872,12 +872,12 @@ public class levelFinished_new : MonoBehaviour
 																																							{
 																																								PlayerPrefs.SetInt("levelStar_36", 3);
 																																							}
-																																							@bool = true;
+																																							starsSaved = true;
 																																						}
 																																						else
 																																						{
 																																							// Level 37 is stored as levelStar_37.
-																																							if (levels_button.level37 && !@bool)
+																																							if (levels_button.level37 && !starsSaved)
 																																							{
 																																								if (timer.timerStatic <= 20)
 																																								{
@@ -894,12 +894,12 @@ public class levelFinished_new : MonoBehaviour
 																																								{
 																																									PlayerPrefs.SetInt("levelStar_37", 3);
 																																								}
-																																								@bool = true;
+																																								starsSaved = true;
 																																							}
 																																							else
 																																							{
 																																								// Level 38 is stored as levelStar_38.
-																																								if (levels_button.level38 && !@bool)
+																																								if (levels_button.level38 && !starsSaved)
 																																								{
 																																									if (timer.timerStatic <= 20)
 																																									{
@@ -916,12 +916,12 @@ public class levelFinished_new : MonoBehaviour
 																																									{
 																																										PlayerPrefs.SetInt("levelStar_38", 3);
 																																									}
-																																									@bool = true;
+																																									starsSaved = true;
 																																								}
 																																								else
 																																								{
 																																									// Level 39 is stored as levelStar_39.
-																																									if (levels_button.level39 && !@bool)
+																																									if (levels_button.level39 && !starsSaved)
 																																									{
 																																										if (timer.timerStatic <= 20)
 																																										{
@@ -938,13 +938,13 @@ public class levelFinished_new : MonoBehaviour
 																																										{
 																																											PlayerPrefs.SetInt("levelStar_39", 3);
 																																										}
-																																										@bool = true;
+																																										starsSaved = true;
 																																									}
 																																									else
 																																									{
 																																										// Level 40 is the last one checked. A level flag
 																																										// beyond 40 would save nothing.
-																																										if (levels_button.level40 && !@bool)
+																																										if (levels_button.level40 && !starsSaved)
 																																										{
 																																											if (timer.timerStatic <= 20)
 																																											{
@@ -961,7 +961,7 @@ public class levelFinished_new : MonoBehaviour
 																																											{
 																																												PlayerPrefs.SetInt("levelStar_40", 3);
 																																											}
-																																											@bool = true;
+																																											starsSaved = true;
 																																										}
 																																									}
 																																								}

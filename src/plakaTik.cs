@@ -15,7 +15,7 @@ public class plakaTik : MonoBehaviour
     public GUIStyle cross;
 
     public String stringToEdit = "Değiştir";
-    bool plaka1;
+    bool plakaAcik;
     public Collider plakaCol;
     public Collider renkCol;
     public Collider spoylerCol;
@@ -48,7 +48,7 @@ public class plakaTik : MonoBehaviour
     {
         // Replaces the inspector default with the saved plate, even when no plate was saved.
         stringToEdit = PlayerPrefs.GetString("plaka");
-        plaka1 = false;
+        plakaAcik = false;
     }
      public virtual void Update()
     {
@@ -57,7 +57,7 @@ public class plakaTik : MonoBehaviour
         GetComponentInChildren<TextMesh>().text = stringToEdit;
         if (play_ui.plakaDeger || (Input.GetMouseButtonDown(0) && plakaCol.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity)))
         {
-plaka1 = true;
+plakaAcik = true;
 play_ui.plakaDeger = false;
         }
         if (Input.GetMouseButtonDown(0) && (renkCol.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity)))
@@ -445,12 +445,12 @@ play_ui.plakaDeger = false;
         }
     }
     /// <summary>
-    /// Draws the plate dialog while plaka1 is set. Tick saves the text and closes, cross puts
+    /// Draws the plate dialog while plakaAcik is set. Tick saves the text and closes, cross puts
     /// back the saved text and closes.
     /// </summary>
     public virtual void OnGUI()
     {
-        if (plaka1 == true)
+        if (plakaAcik == true)
         {
             // The left edge sits about a quarter of the width in, and the box spans half the
             // screen. At 1600×900: x ≈ 399.7, y ≈ 168.3, size 800×450.
@@ -467,13 +467,13 @@ play_ui.plakaDeger = false;
             {
                 // Only the tick writes the "plaka" key that plaka_2 reads.
                 PlayerPrefs.SetString("plaka", stringToEdit);
-                plaka1 = false;
+                plakaAcik = false;
             }
 
             if (GUI.Button(new Rect(Screen.width - Screen.width / 1.333f + Screen.width / 20 * 3 + Screen.width / 128 - Screen.width / 64, Screen.height - (Screen.height - (Screen.width / 8) - (Screen.width / 32)) + (Screen.height / 6), Screen.width / 12, Screen.width / 12), string.Empty, cross))
             {
                 stringToEdit = PlayerPrefs.GetString("plaka");
-                plaka1 = false;
+                plakaAcik = false;
             }
 
         }

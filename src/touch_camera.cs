@@ -5,15 +5,15 @@ using UnityEngine;
 /// </summary>
 public class touch_camera : MonoBehaviour {
     public RaycastHit hit;
-    public static bool asd;
+    public static bool touched;
     public Camera kamera;
 
     public virtual void Start(  ) {
-        asd = false;
+        touched = false;
     }
     public virtual void Update(  ) {
         if (Input.GetMouseButtonDown(0) && GetComponent<Collider>().Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity)) {
-            asd = true;
+            touched = true;
         }
     }
 }
