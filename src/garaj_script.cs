@@ -414,8 +414,4 @@ public class garaj_script : MonoBehaviour
 		b_plaka.SetActive(false);
 		iTween.RotateTo(araba, new Vector3(0, 30, 0), 2f);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

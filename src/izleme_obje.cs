@@ -37,8 +37,4 @@ public class izleme_obje: MonoBehaviour {
 			}
 		}
 	}
-
-	public virtual void  Main ()
-	{
-	}
 }

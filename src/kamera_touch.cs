@@ -32,8 +32,4 @@ public class kamera_touch: MonoBehaviour {
 		
 		transform.rotation = Quaternion.Slerp (transform.rotation, rotation, increment);
 	}
-
-	public virtual void  Main ()
-	{
-	}
 }

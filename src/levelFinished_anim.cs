@@ -100,8 +100,4 @@ public class levelFinished_anim : MonoBehaviour
 		st_1.enabled = true;
 		st_3.enabled = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -1004,8 +1004,4 @@ public class levelFinished_new : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -30,8 +30,4 @@ public class level_Stars : MonoBehaviour
 		// for scores.
 		theImage.sprite = starTex[stars];
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -12,10 +12,6 @@ public class modified_oyunIci: MonoBehaviour {
 	public GameObject[] Spoylerler;
 	public GameObject[] Egzozlar;
 
-	public modified_oyunIci ()
-	{
-	}
-
 	public virtual void  Start ()
 	{
 		// Hangi spoiler seçildiyse onu gosteriyoruz
@@ -116,9 +112,5 @@ public class modified_oyunIci: MonoBehaviour {
 				Egzozlar [e].SetActive (false);
 			}
 		}
-	}
-
-	public virtual void  Main ()
-	{
 	}
 }

@@ -5,11 +5,6 @@ public class ok_script: MonoBehaviour {
 	public GameObject tar;
 	public Transform hedef;
 
-	public ok_script ()
-	{
-
-	}
-
 	public virtual void  Start ()
 	{
 		// An active object named Finish_2 must exist when Start runs, because GameObject.Find
@@ -22,9 +17,5 @@ public class ok_script: MonoBehaviour {
 	public virtual void  Update ()
 	{
 		transform.LookAt (hedef);
-	}
-
-	public virtual void  Main ()
-	{
 	}
 }

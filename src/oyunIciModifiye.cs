@@ -6,10 +6,6 @@ public class oyunIciModifiye: MonoBehaviour {
 	public GameObject sp2;
 	public GameObject sp3;
 
-	public oyunIciModifiye ()
-	{
-	}
-
 	/// <summary>
 	/// Spoiler 1 to 3 shows sp1 to sp3, and 4 hides all three. Any other value, including 0 for a
 	/// missing key, leaves the objects as they were placed in the scene.
@@ -53,10 +49,6 @@ public class oyunIciModifiye: MonoBehaviour {
 	}
 
 	public virtual void  Update ()
-	{
-	}
-
-	public virtual void  Main ()
 	{
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using UnityEngine;
 
 /// <summary>
@@ -7,7 +6,7 @@ using UnityEngine;
 /// then shows the parts from the stored value, so choices from earlier sessions appear before any
 /// click.
 /// </summary>
-[System.SerializableAttribute()]
+[System.Serializable]
 public class plakaTik : MonoBehaviour
 {
     public RaycastHit hit;

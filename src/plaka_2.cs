@@ -1,8 +1,6 @@
-using System;
-using System.Text;
 using UnityEngine;
 
-[System.SerializableAttribute()]
+[System.Serializable]
 public class plaka_2 : MonoBehaviour
 {
     TextMesh plakamiz;
