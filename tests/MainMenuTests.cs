@@ -24,7 +24,7 @@ public class MainMenuTests : Play
 	[Fact]
 	public void PlayButtonsChooseControlsAndOpenScenes()
 	{
-		Assert.Equal(1600 / 35, Host.Drawn.Find(i => i.text == "Garage").fontSize);
+		Assert.Equal(Screen.width / 35, Host.Drawn.Find(i => i.text == "Garage").fontSize);
 		Assert.False(Drawn("Tilt"));
 		TapGui("Controls");
 		Assert.True(Drawn("Steering Wheel") && Drawn("Tilt"));
@@ -47,7 +47,7 @@ public class MainMenuTests : Play
 	[Fact]
 	public void PlayUiButtonsAnswerTaps()
 	{
-		Assert.Equal(1600 / 16, Host.Drawn.Find(i => i.text == "Rate" && i.fontSize > 45).fontSize);
+		Assert.Equal(Screen.width / 16, Host.Drawn.Find(i => i.text == "Rate" && i.fontSize > 45).fontSize);
 		Assert.Contains("open market://details?id=com.examplestudio.sahinparketme", TapGui("Rate"));
 		TapGui("Play", 1);
 		Assert.Equal("level_select", Application.loadedLevelName);
